@@ -1,0 +1,12 @@
+using WelviVio.Controls;
+
+namespace WelviVio.HVAC
+{
+    public partial class FormTempDiffAirSupplyVolumeCal : HYBaseForm
+    {
+        public FormTempDiffAirSupplyVolumeCal()
+        {
+            InitializeComponent();
+        }
+    }
+}

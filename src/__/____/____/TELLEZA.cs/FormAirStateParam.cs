@@ -1,0 +1,233 @@
+using WelviVio.Controls;
+using System;
+using System.Windows.Forms;
+
+namespace WelviVio.HVAC
+{
+    /// <summary>
+    /// 空气状态参数对话框
+    /// </summary>
+    public partial class FormAirStateParam : HYBaseForm
+    {
+        public FormAirStateParam()
+        {
+            ControlToolBox.LoadLanguage();
+            InitializeComponent();
+        }
+
+        private void Run(object sender, EventArgs e)
+        {
+        }
+
+        private void msBtn_Airconditioning_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void msBtn_Normalization_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void msBtn_Clear_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void msBtn_Del_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void msBtn_Add_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void btn_Reset_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void btn_Analysis_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void btn_Image_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void msBtn_Ok_Click(object sender, EventArgs e)
+        {
+            this.GetData();
+            base.DialogResult = DialogResult.OK;
+            base.Close();
+        }
+
+        private void GetData()
+        {
+        }
+
+        private void btn_computing_Click(object sender, EventArgs e)
+        {
+            base.DialogResult = DialogResult.Cancel;
+            base.Close();
+        }
+
+        private void cbAll_CheckLimit(object sender, EventArgs e)
+        {
+            int num = 0;
+            if (this.cb_T.Checked)
+            {
+                num++;
+            }
+            if (this.cb_H.Checked)
+            {
+                num++;
+            }
+            if (this.cb_I.Checked)
+            {
+                num++;
+            }
+            if (this.cb_XT.Checked)
+            {
+                num++;
+            }
+            if (this.cb_XE.Checked)
+            {
+                num++;
+            }
+            if (this.cb_WHH.Checked)
+            {
+                num++;
+            }
+            if (this.cb_WXX.Checked)
+            {
+                num++;
+            }
+            if (this.cb_V.Checked)
+            {
+                num++;
+            }
+            if (num == 1)
+            {
+                this.SetAllUIEnable();
+                if (this.cb_H.Checked)
+                {
+                    this.cb_V.Enabled = false;
+                    ((Control)this.tb_Hch).Enabled = false;
+                }
+                if (this.cb_I.Checked)
+                {
+                    this.cb_XT.Enabled = false;
+                    ((Control)this.tbTemper_Color).Enabled = false;
+                    this.cb_WHH.Enabled = false;
+                    ((Control)this.tbEnthal_Color).Enabled = false;
+                }
+                if (this.cb_V.Checked)
+                {
+                    this.cb_H.Enabled = false;
+                    ((Control)this.tb_checkDivideH).Enabled = false;
+                }
+                if (this.cb_XT.Checked)
+                {
+                    this.cb_I.Enabled = false;
+                    ((Control)this.tbWty).Enabled = false;
+                    this.cb_WHH.Enabled = false;
+                    ((Control)this.tbEnthal_Color).Enabled = false;
+                }
+                if (this.cb_WHH.Checked)
+                {
+                    this.cb_I.Enabled = false;
+                    ((Control)this.tbWty).Enabled = false;
+                    this.cb_XT.Enabled = false;
+                    ((Control)this.tbTemper_Color).Enabled = false;
+                    return;
+                }
+            }
+            else if (num == 2)
+            {
+                this.SetAllUIUnable();
+                if (this.cb_T.Checked)
+                {
+                    this.cb_T.Enabled = true;
+                    ((Control)this.tb_checkDivideT).Enabled = true;
+                }
+                if (this.cb_H.Checked)
+                {
+                    this.cb_H.Enabled = true;
+                    ((Control)this.tb_checkDivideH).Enabled = true;
+                }
+                if (this.cb_XT.Checked)
+                {
+                    this.cb_XT.Enabled = true;
+                    ((Control)this.tbTemper_Color).Enabled = true;
+                }
+                if (this.cb_I.Checked)
+                {
+                    this.cb_I.Enabled = true;
+                    ((Control)this.tbWty).Enabled = true;
+                }
+                if (this.cb_WHH.Checked)
+                {
+                    this.cb_WHH.Enabled = true;
+                    ((Control)this.tbEnthal_Color).Enabled = true;
+                }
+                if (this.cb_XE.Checked)
+                {
+                    this.cb_XE.Enabled = true;
+                    ((Control)this.tbHum_Color).Enabled = true;
+                }
+                if (this.cb_WXX.Checked)
+                {
+                    this.cb_WXX.Enabled = true;
+                    ((Control)this.tbTemper_Font).Enabled = true;
+                }
+                if (this.cb_V.Checked)
+                {
+                    this.cb_V.Enabled = true;
+                    ((Control)this.tb_Hch).Enabled = true;
+                    return;
+                }
+            }
+            else
+            {
+                this.SetAllUIEnable();
+            }
+        }
+
+        private void SetAllUIEnable()
+        {
+            this.cb_T.Enabled = true;
+            ((Control)this.tb_checkDivideT).Enabled = true;
+            this.cb_H.Enabled = true;
+            ((Control)this.tb_checkDivideH).Enabled = true;
+            this.cb_XT.Enabled = true;
+            ((Control)this.tbTemper_Color).Enabled = true;
+            this.cb_I.Enabled = true;
+            ((Control)this.tbWty).Enabled = true;
+            this.cb_WHH.Enabled = true;
+            ((Control)this.tbEnthal_Color).Enabled = true;
+            this.cb_XE.Enabled = true;
+            ((Control)this.tbHum_Color).Enabled = true;
+            this.cb_WXX.Enabled = true;
+            ((Control)this.tbTemper_Font).Enabled = true;
+            this.cb_V.Enabled = true;
+            ((Control)this.tb_Hch).Enabled = true;
+        }
+
+        private void SetAllUIUnable()
+        {
+            this.cb_T.Enabled = false;
+            ((Control)this.tb_checkDivideT).Enabled = false;
+            this.cb_H.Enabled = false;
+            ((Control)this.tb_checkDivideH).Enabled = false;
+            this.cb_XT.Enabled = false;
+            ((Control)this.tbTemper_Color).Enabled = false;
+            this.cb_I.Enabled = false;
+            ((Control)this.tbWty).Enabled = false;
+            this.cb_WHH.Enabled = false;
+            ((Control)this.tbEnthal_Color).Enabled = false;
+            this.cb_XE.Enabled = false;
+            ((Control)this.tbHum_Color).Enabled = false;
+            this.cb_WXX.Enabled = false;
+            ((Control)this.tbTemper_Font).Enabled = false;
+            this.cb_V.Enabled = false;
+            ((Control)this.tb_Hch).Enabled = false;
+        }
+    }
+}
