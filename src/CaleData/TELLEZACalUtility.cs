@@ -45,13 +45,13 @@ namespace WelviVio.HVAC.CaleData
             double a2 = 6.3925247;
             double a3 = -0.009677843;
             double a4 = 0.00000062215701;
-            double a5 = 0.00000000000000000020747825;
+            double a5 = 0.0000000020747825;
             double a6 = -0.0000000000009484024;
             double a7 = 4.1635019;
 
             double a8 = -5800.2206;
             double a9 = 1.3914993;
-            double a10 = -0.04860239;
+            double a10 = -0.048640239;
             double a11 = 0.000041764768;
             double a12 = -0.000000014452093;
             double a13 = 6.5459673;
@@ -117,7 +117,7 @@ namespace WelviVio.HVAC.CaleData
                 }
 
                 if (TELLEZACalUtility.EQUAL(tempdTDown, tempdTUp, TELLEZAPrecision.PRECISION5)
-                    || this.MidIter(tempPs, dPv, tempdTMid, out tempdTDown, out tempdTUp, true) == 0)
+                    || this.MidIter(tempPs, dPv, tempdTMid, ref tempdTDown, ref tempdTUp, true) == 0)
                 {
                     break;
                 }
@@ -198,7 +198,7 @@ namespace WelviVio.HVAC.CaleData
                     valueB = newB;
                 }
                 if (TELLEZACalUtility.EQUAL(tempTwb_down, tempTwb_Up, TELLEZAPrecision.PRECISION5)
-                    || this.MidIter(tempH, dH, tempTwb_Mid, out tempTwb_down, out tempTwb_Up, true) == 0)
+                    || this.MidIter(tempH, dH, tempTwb_Mid, ref tempTwb_down, ref tempTwb_Up, true) == 0)
                 {
                     break;
                 }
@@ -470,7 +470,7 @@ namespace WelviVio.HVAC.CaleData
                     valueB = newB;
                 }
                 if (TELLEZACalUtility.EQUAL(tempTwb_down, tempTwb_Up, TELLEZAPrecision.PRECISION5)
-                    || this.MidIter(tempRH, dRH, tempTwb_Mid, out tempTwb_down, out tempTwb_Up, true) == 0)
+                    || this.MidIter(tempRH, dRH, tempTwb_Mid, ref tempTwb_down, ref tempTwb_Up, true) == 0)
                 {
                     break;
                 }
@@ -535,7 +535,7 @@ namespace WelviVio.HVAC.CaleData
                     valueB = newB;
                 }
                 if (TELLEZACalUtility.EQUAL(tempTdb_down, tempTdb_Up, TELLEZAPrecision.PRECISION5)
-                     || this.MidIter(tempH, dH, tempTdb_Mid, out tempTdb_down, out tempTdb_Up, true) == 0)
+                     || this.MidIter(tempH, dH, tempTdb_Mid, ref tempTdb_down, ref tempTdb_Up, true) == 0)
                 {
                     break;
                 }
@@ -584,7 +584,7 @@ namespace WelviVio.HVAC.CaleData
                 }
 
                 if (TELLEZACalUtility.EQUAL(tempTdb_down, tempTdb_Up, TELLEZAPrecision.PRECISION5)
-                     || this.MidIter(tempSv, dSv, tempTdb_Mid, out tempTdb_down, out tempTdb_Up, true) == 0)
+                     || this.MidIter(tempSv, dSv, tempTdb_Mid, ref tempTdb_down, ref tempTdb_Up, true) == 0)
                 {
                     break;
                 }
@@ -636,7 +636,7 @@ namespace WelviVio.HVAC.CaleData
                     valueB = newB;
                 }
                 if (TELLEZACalUtility.EQUAL(tempTdb_down, tempTdb_Up, TELLEZAPrecision.PRECISION5)
-                     || this.MidIter(tempSv, dSv, tempTdb_Mid, out tempTdb_down, out tempTdb_Up, true) == 0)
+                     || this.MidIter(tempSv, dSv, tempTdb_Mid, ref tempTdb_down, ref tempTdb_Up, true) == 0)
                 {
                     break;
                 }
@@ -688,7 +688,7 @@ namespace WelviVio.HVAC.CaleData
                 }
 
                 if (TELLEZACalUtility.EQUAL(tempTdb_down, tempTdb_Up, TELLEZAPrecision.PRECISION5)
-                     || this.MidIter(tempSv, dSv, tempTdb_Mid, out tempTdb_down, out tempTdb_Up, true) == 0)
+                     || this.MidIter(tempSv, dSv, tempTdb_Mid, ref tempTdb_down, ref tempTdb_Up, true) == 0)
                 {
                     break;
                 }
@@ -828,7 +828,7 @@ namespace WelviVio.HVAC.CaleData
                     valueB = newB;
                 }
                 if (TELLEZACalUtility.EQUAL(tempTdb_down, tempTdb_Up, TELLEZAPrecision.PRECISION5)
-                    || this.MidIter(tempTdp, dTemperature, tempTdb_Mid, out tempTdb_down, out tempTdb_Up, true) == 0)
+                    || this.MidIter(tempTdp, dTemperature, tempTdb_Mid, ref tempTdb_down, ref tempTdb_Up, true) == 0)
                 {
                     break;
                 }
@@ -872,7 +872,7 @@ namespace WelviVio.HVAC.CaleData
                 }
 
                 if (TELLEZACalUtility.EQUAL(tempTwb_down, tempTwb_Up, TELLEZAPrecision.PRECISION5)
-                    || this.MidIter(tempTwb, dTwb, tempTwb_Mid, out tempTwb_down, out tempTwb_Up, true) == 0)
+                    || this.MidIter(tempTwb, dTwb, tempTwb_Mid, ref tempTwb_down, ref tempTwb_Up, true) == 0)
                 {
                     break;
                 }
@@ -931,10 +931,8 @@ namespace WelviVio.HVAC.CaleData
             dD = 622 * dPv / (this.GloblePressure - dPv);
             return _ErrorStatus.eNormal;
         }
-        public _ErrorStatus MidIter(double dTemp, double dRes, double dMid, out double dSide_0, out double dSide_1, bool bIsAdd = true)
+        public eIterStatus MidIter(double dTemp, double dRes, double dMid, ref double dSide_0, ref double dSide_1, bool bIsAdd = true)
         {
-            dSide_0 = 0.0;
-            dSide_1 = 0.0;
             if (bIsAdd)
             {
 
@@ -948,7 +946,7 @@ namespace WelviVio.HVAC.CaleData
                 }
                 else
                 {
-                    return _ErrorStatus.eNormal;
+                    return eIterStatus.eNormal;
                 }
             }
             else
@@ -963,10 +961,10 @@ namespace WelviVio.HVAC.CaleData
                 }
                 else
                 {
-                    return _ErrorStatus.eNormal;
+                    return eIterStatus.eNormal;
                 }
             }
-            return _ErrorStatus.eNotOk;
+            return eIterStatus.eBorder;
         }
         public double GetAirR()
         {

@@ -44,6 +44,7 @@ namespace WelviVio.HVAC.CaleData
 
         static TELLEZAUnitConvert()
         {
+            m_CstandardUnit = new StuHDUnit();
             M_dUnitConvert_Q = new double[9, 9]
             {
                 {1.0, 0.001, 0.10197, 0.00136, 0.7376, 0.00134, 0.2388, 0.8599, 3.4121},
@@ -90,6 +91,7 @@ namespace WelviVio.HVAC.CaleData
 
         public TELLEZAUnitConvert()
         {
+            m_stuUnit = new StuHDUnit();
             M_dunitConvert_H = new double[7, 7]
             {
                 {1.0, 0.001, 0.000239, 0.00024, 0.00043, 0.3346, 0.10197},
@@ -482,7 +484,7 @@ namespace WelviVio.HVAC.CaleData
                     str = "kPa";
                     break;
                 case _EnUnit_P.ekgfcm2_P:
-                    str = "mbar";
+                    str = "kgf/cm2";
                     break;
                 case _EnUnit_P.elbfin2_P:
                     str = "psi";

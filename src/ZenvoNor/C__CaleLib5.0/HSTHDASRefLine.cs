@@ -31,6 +31,7 @@ namespace WelviVio.HVAC.CaleData
         {
             m_CPoint = new TELLEZAFunction();
             m_Pnt = Pnt;
+            GloblePress = Pnt.globlePress;
             m_hAS = ASRatio;
         }
 
@@ -44,6 +45,7 @@ namespace WelviVio.HVAC.CaleData
         {
             m_CPoint = new TELLEZAFunction();
             m_Pnt = Pnt;
+            GloblePress = Pnt.globlePress;
             m_hAS = new HSTHDAS(dQ, dW);
         }
 
@@ -56,6 +58,7 @@ namespace WelviVio.HVAC.CaleData
         {
             m_CPoint = new TELLEZAFunction();
             m_Pnt = PntForm;
+            GloblePress = PntForm.globlePress;
             m_hAS = new HSTHDAS(PntForm, PntTo);//通过两点比值
         }
         #endregion
@@ -123,8 +126,8 @@ namespace WelviVio.HVAC.CaleData
                 double H2 = 0.0;
                 double D2 = 0.0;
                 double RH = ((HSTHDSameRHRefLine)OtherCurve).GetRH();
-                TELLEZACalResult iRes = this.m_CPoint.RHLineIntersect(A_AS, B_AS, C_AS, RH, ref H1, ref D1, ref H2, ref D2,this.GloblePress);
-                if (TELLEZACalResult.TELLEZA_SUCCEEDED == iRes)
+                _ErrorStatus iRes = this.m_CPoint.RHLineIntersect(A_AS, B_AS, C_AS, RH, ref H1, ref D1, ref H2, ref D2,this.GloblePress);
+                if (_ErrorStatus.eNormal == iRes)
                 {
                     //蒸发线与饱和线相同，解不唯一
                     if (TELLEZACalUtility.EQUAL(H1, H2, TELLEZAPrecision.PRECISION5)
@@ -143,6 +146,7 @@ namespace WelviVio.HVAC.CaleData
                         {
                             pntArr.Add(pnt);
                         }
+                        pnt = new TELLEZAStatuePoint(GloblePress);
                         if (pnt.SetBy_HandD(H2, D2))
                         {
                             pntArr.Add(pnt);
@@ -173,8 +177,8 @@ namespace WelviVio.HVAC.CaleData
                 double OutD = 0.0;
 
                 //求交点
-                TELLEZACalResult iRes = this.m_CPoint.LineIntersect(A_I, B_I, C_I, AOther_I, BOther_I, COther_I, ref OutH, ref OutD);
-                if (TELLEZACalResult.TELLEZA_SUCCEEDED != iRes)
+                _ErrorStatus iRes = this.m_CPoint.LineIntersect(A_I, B_I, C_I, AOther_I, BOther_I, COther_I, ref OutH, ref OutD);
+                if (_ErrorStatus.eNormal != iRes)
                 {
                     return false;
                 }
@@ -202,11 +206,11 @@ namespace WelviVio.HVAC.CaleData
         public override bool IsOnCurve(TELLEZAStatuePoint staPnt)
         {
             HSTHDAS AS = m_Pnt.GetASRatio(staPnt);
-            if (staPnt == m_Pnt)
+            if (TELLEZAStatuePoint.EqualValue(staPnt, m_Pnt))
             {
                 return true;
             }
-            if (AS == this.GetASRatio() || AS == this.GetASRatio().Minus())
+            if (AS.EqualValue(this.GetASRatio()) || AS.EqualValue(this.GetASRatio().Minus()))
             {
                 return true;
             }
@@ -232,7 +236,7 @@ namespace WelviVio.HVAC.CaleData
                 return false;
             }
             
-            if (this.m_hAS.GetType() != HSTHDAS.HSTHDAStype.TELLEZA_HDAS_TYPEVALUE)
+            if (this.m_hAS.GetType() != HSTHDAS._EnHDASType.eValue)
             {
                 if (staPnt.SetBy_HandD(staPnt.GetH() + dMoveDis, staPnt.GetD()) == true)
                 {
@@ -268,7 +272,7 @@ namespace WelviVio.HVAC.CaleData
             {                                                
                 return false;
             }
-            if (this.m_hAS.GetType() != HSTHDAS.HSTHDAStype.TELLEZA_HDAS_TYPEVALUE)
+            if (this.m_hAS.GetType() != HSTHDAS._EnHDASType.eValue)
             {                                
                 return false;
             }
@@ -302,7 +306,7 @@ namespace WelviVio.HVAC.CaleData
                 {                    
                     return false;
                 }
-                staPnt = arrIter[0];
+                return staPnt.SetBy_HandD(arrIter[0].GetH(), arrIter[0].GetD());
             }
             else
             {                
@@ -333,18 +337,19 @@ namespace WelviVio.HVAC.CaleData
                 {
                     return false;
                 }
-                staPnt = arrIter[0];
+                TELLEZAStatuePoint pntNew = arrIter[0];
                 if (arrIter.Count >= 2)
                 {
                     if (Math.Abs(arrIter[0].GetH() - staPnt.GetH()) < Math.Abs(arrIter[1].GetH() - staPnt.GetH()))
                     {
-                        staPnt = arrIter[0];
+                        pntNew = arrIter[0];
                     }
                     else
                     {
-                        staPnt = arrIter[1];
+                        pntNew = arrIter[1];
                     }
                 }
+                return staPnt.SetBy_HandD(pntNew.GetH(), pntNew.GetD());
             }
             
             return true;
@@ -384,7 +389,7 @@ namespace WelviVio.HVAC.CaleData
         /// <returns></returns>
         public override bool GetLineParameter(ref double dA, ref double dB, ref double dC)
         {
-            if (m_hAS.GetType() != HSTHDAS.HSTHDAStype.TELLEZA_HDAS_TYPEVALUE)
+            if (m_hAS.GetType() != HSTHDAS._EnHDASType.eValue)
             {
                 dA = 1.0;
                 dB = 0.0;

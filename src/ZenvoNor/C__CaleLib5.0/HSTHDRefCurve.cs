@@ -16,7 +16,8 @@ namespace WelviVio.HVAC.CaleData
         /// 无参构造函数
         /// </summary>
         public HSTHDRefCurve()
-        {                       
+        {
+            GloblePress = 101325.0;
         }
         #endregion
 

@@ -42,5 +42,16 @@ namespace WelviVio.HVAC.CaleData
             return m_dD;
         }
         #endregion
+
+        /// <summary>
+        /// 获得直线参数 dA*d+dB*h+dC=0
+        /// </summary>
+        public override bool GetLineParameter(ref double dA, ref double dB, ref double dC)
+        {
+            dA = 1.0;
+            dB = 0.0;
+            dC = -m_dD;
+            return true;
+        }
     }
 }

@@ -110,8 +110,8 @@ namespace WelviVio.HVAC.CaleData
                 double OutH = 0.0;
                 double OutD = 0.0;
 
-                TELLEZACalResult iRes = this.m_CPoint.LineIntersect(A_I, B_I, C_I, AOther_I, BOther_I, COther_I, ref OutH, ref OutD);
-                if (TELLEZACalResult.TELLEZA_SUCCEEDED != iRes)
+                _ErrorStatus iRes = this.m_CPoint.LineIntersect(A_I, B_I, C_I, AOther_I, BOther_I, COther_I, ref OutH, ref OutD);
+                if (_ErrorStatus.eNormal != iRes)
                 {
                     return false;
                 }

@@ -112,9 +112,9 @@ namespace WelviVio.HVAC.CaleData
                 double H2 = 0.0;
                 double D2 = 0.0;
 
-                TELLEZACalResult iRes = this.m_CPoint.RHLineIntersect(A_I, B_I, C_I, 
+                _ErrorStatus iRes = this.m_CPoint.RHLineIntersect(A_I, B_I, C_I, 
                     GetRH(), ref H1, ref D1, ref H2, ref D2, this.GloblePress);
-                if (TELLEZACalResult.TELLEZA_SUCCEEDED == iRes)
+                if (_ErrorStatus.eNormal == iRes)
                 {
                     //蒸发线与饱和线相切，解不唯一
                     if (TELLEZACalUtility.EQUAL(H1, H2, TELLEZAPrecision.PRECISION5)
@@ -133,6 +133,7 @@ namespace WelviVio.HVAC.CaleData
                         {
                             pntArr.Add(pnt);
                         }
+                        pnt = new TELLEZAStatuePoint(GloblePress);
                         if (pnt.SetBy_HandD(H2, D2))
                         {
                             pntArr.Add(pnt);

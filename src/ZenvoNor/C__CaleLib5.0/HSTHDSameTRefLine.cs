@@ -42,5 +42,16 @@ namespace WelviVio.HVAC.CaleData
             return m_dT;
         }
         #endregion
+
+        /// <summary>
+        /// 获得直线参数 dA*d+dB*h+dC=0：h = 1.01t + d(2501+1.84t)/1000
+        /// </summary>
+        public override bool GetLineParameter(ref double dA, ref double dB, ref double dC)
+        {
+            dA = (TELLEZACalUtility.VALUE_R0 + 1.84 * m_dT) / 1000.0;
+            dB = -1.0;
+            dC = 1.01 * m_dT;
+            return true;
+        }
     }
 }

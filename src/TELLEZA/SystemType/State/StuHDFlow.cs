@@ -1,13 +1,13 @@
 namespace WelviVio.HVAC.CaleData
 {
-    public class StuHDFlow
+    public struct StuHDFlow
     {
         public double m_dFw;
         public double m_dSpeed;
         public string m_sName;
         public string m_sDecript;
 
-        private StuHDFlow()
+        public StuHDFlow()
         {
             this.m_dFw = 1.0;
             this.m_dSpeed = 0.0;

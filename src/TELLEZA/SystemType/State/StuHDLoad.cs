@@ -1,13 +1,13 @@
 namespace WelviVio.HVAC.CaleData
 {
-    public class StuHDLoad
+    public struct StuHDLoad
     {
         public double m_dLHeat;
         public double m_dTotalHeat;
         public double m_dW;
         public double m_dFw;
 
-        private StuHDLoad()
+        public StuHDLoad()
         {
             this.m_dLHeat = 0.0;
             this.m_dTotalHeat = 0.0;

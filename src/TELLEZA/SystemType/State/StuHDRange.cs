@@ -1,13 +1,13 @@
 namespace WelviVio.HVAC.CaleData
 {
-    public class StuHDRange
+    public struct StuHDRange
     {
         public double m_dMaxTdb;
         public double m_dMinTdb;
         public double m_dMaxD;
         public double m_dMinD;
 
-        private StuHDRange()
+        public StuHDRange()
         {
             this.m_dMaxTdb = 90.0;
             this.m_dMinTdb = -90.0;

@@ -1,6 +1,6 @@
 namespace WelviVio.HVAC.CaleData
 {
-    public class StuHDStaPnt
+    public struct StuHDStaPnt
     {
         public double m_dH;
         public double m_dD;
@@ -16,7 +16,7 @@ namespace WelviVio.HVAC.CaleData
         public string m_sName;
         public string m_sDescrip;
 
-        private StuHDStaPnt()
+        public StuHDStaPnt()
         {
             this.m_dH = 0.0;
             this.m_dD = 0.0;

@@ -1,4 +1,3 @@
-using DataManage;
 using System;
 
 namespace WelviVio.HVAC.CaleData
@@ -94,7 +93,7 @@ namespace WelviVio.HVAC.CaleData
 
         public HSTHDAS GetASRatio()
         {
-            return new HSTHDAS(m_stuDisPnt.m_dH, m_stuDisPnt.m_dD * 1000.0);
+            return new HSTHDAS(m_stuDisPnt.m_dH, m_stuDisPnt.m_dD / 1000.0);
         }
 
         public string GetstrName()

@@ -1,18 +1,22 @@
 namespace WelviVio.HVAC.CaleData
 {
-    public class HSTHDAS
+    public struct HSTHDAS
     {
         public HSTHDAS()
         {
         }
         public HSTHDAS(double dQ, double dW)
         {
+            this.m_dValue = dQ;
+            this.DivideEqual(dW);
         }
         public HSTHDAS(TELLEZAStatuePoint pntFrom, TELLEZAStatuePoint pntTo)
+            : this(pntFrom.GetDisHto(pntTo), pntFrom.GetDisDto(pntTo) / 1000.0)
         {
         }
         public HSTHDAS(double dValue)
         {
+            this.m_dValue = dValue;
         }
         public enum _EnHDASType
         {
@@ -22,25 +26,28 @@ namespace WelviVio.HVAC.CaleData
         }
         public void SetValue(double dValue)
         {
+            this.m_dValue = dValue;
+            this.m_enType = _EnHDASType.eValue;
         }
 
         public void SetType(_EnHDASType eASType)
         {
+            this.m_enType = eASType;
         }
 
         public bool IsValue()
         {
-            return false;
+            return this.m_enType == _EnHDASType.eValue;
         }
 
         public double GetValue()
         {
-            return 0;
+            return this.m_dValue;
         }
 
         public _EnHDASType GetType()
         {
-            return _EnHDASType.eMax;
+            return this.m_enType;
         }
         public string OutputString(int nPrecision=1)
         {
@@ -48,13 +55,13 @@ namespace WelviVio.HVAC.CaleData
             switch (this.m_enType)
             {
                 case HSTHDAS._EnHDASType.eMax:
-                    text = nVDcQrwOB5oDQBGD2v.vgmBkGL52rBfyCblaQ.fj1FOQ7q5d(34330);
+                    text = StringTable.GetString(34330);
                     break;
                 case HSTHDAS._EnHDASType.eMin:
-                    text = nVDcQrwOB5oDQBGD2v.vgmBkGL52rBfyCblaQ.fj1FOQ7q5d(34338);
+                    text = StringTable.GetString(34338);
                     break;
                 case HSTHDAS._EnHDASType.eValue:
-                    text = nVDcQrwOB5oDQBGD2v.vgmBkGL52rBfyCblaQ.fj1FOQ7q5d(34346) + this.m_dValue.ToString(nPrecision.ToString());
+                    text = StringTable.GetString(34346) + this.m_dValue.ToString("F" + nPrecision);
                     break;
             }
             return text;

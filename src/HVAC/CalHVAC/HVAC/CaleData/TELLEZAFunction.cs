@@ -369,7 +369,7 @@ namespace WelviVio.HVAC.CaleData
         public _ErrorStatus CalFw_byTdis(double dQ, double dW, TELLEZAStatuePoint pntN, double dDisT,
                                 ref double dFw, ref TELLEZAStatuePoint pntO)
         {
-            TELLEZAStatuePoint pntOredict = pntN;
+            TELLEZAStatuePoint pntOredict = new TELLEZAStatuePoint(pntN.GetPntStruct(), pntN.globlePress);
             HSTHDASRefLine pLine = new HSTHDASRefLine(pntN, dQ, dW);
             if (!pLine.MovePnt_Tdis(pntOredict, -dDisT))
             {
@@ -402,7 +402,7 @@ namespace WelviVio.HVAC.CaleData
                                 ref double dDisT, ref TELLEZAStatuePoint pntO)
         {
 
-            TELLEZAStatuePoint pntOredict = pntN;
+            TELLEZAStatuePoint pntOredict = new TELLEZAStatuePoint(pntN.GetPntStruct(), pntN.globlePress);
             if (Math.Abs(dFw) < TELLEZAPrecision.PRECISION9)
             {
                 return _ErrorStatus.eInValidData;
@@ -641,7 +641,7 @@ namespace WelviVio.HVAC.CaleData
 
                 if (!TELLEZACalUtility.EQUAL(dMinT, dMaxT, TELLEZAPrecision.PRECISION5))
                 {
-                    eIterStatus eIter = new TELLEZACalUtility(Pnt1.globlePress).MidIter(dInitValue, 0, dMid, out dMinT, out dMaxT, false);
+                    eIterStatus eIter = new TELLEZACalUtility(Pnt1.globlePress).MidIter(dInitValue, 0, dMid, ref dMinT, ref dMaxT, false);
                     if (eIter != eIterStatus.eBorder)
                     {
                         break;
@@ -678,8 +678,8 @@ namespace WelviVio.HVAC.CaleData
                                    double dQrCof,double dXrCof,
                                    ref TELLEZAStatuePoint Pnt11, ref TELLEZAStatuePoint Pnt22)
         {
-            Pnt11 = Pnt1;
-            Pnt22 = Pnt2;
+            Pnt11 = new TELLEZAStatuePoint(Pnt1.GetPntStruct(), Pnt1.globlePress);
+            Pnt22 = new TELLEZAStatuePoint(Pnt2.GetPntStruct(), Pnt2.globlePress);
             if (TELLEZACalUtility.EQUAL(dFw1, 0, TELLEZAPrecision.PRECISION4)
                 || TELLEZACalUtility.EQUAL(dFw2, 0, TELLEZAPrecision.PRECISION4))
             {

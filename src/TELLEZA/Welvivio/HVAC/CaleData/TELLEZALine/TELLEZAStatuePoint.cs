@@ -18,6 +18,7 @@ namespace WelviVio.HVAC.CaleData
         {
             this.sErrorString = string.Empty;
             this.m_calUtility = new TELLEZACalUtility(globlePressure);
+            this.globlePress = globlePressure;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)] // 构造函数
@@ -26,6 +27,7 @@ namespace WelviVio.HVAC.CaleData
             this.sErrorString = string.Empty;
             this.m_stuStaPnt = stuPnt;
             this.m_calUtility = new TELLEZACalUtility(globlePressure);
+            this.globlePress = globlePressure;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)] // 构造函数
@@ -35,6 +37,7 @@ namespace WelviVio.HVAC.CaleData
             this.m_stuStaPnt.m_dH = dH;
             this.m_stuStaPnt.m_dD = dD;
             this.m_calUtility = new TELLEZACalUtility(globlePressure);
+            this.globlePress = globlePressure;
             UpData();
         }
 
