@@ -29,6 +29,14 @@ namespace WelviVio.HVAC
             { 34158, "风量为零" }, { 34174, "风量为负" }, { 34190, "风量计算失败" }, { 34208, "未知状态" },
             // 热湿比
             { 34330, "ε=+∞" }, { 34338, "ε=-∞" }, { 34346, "ε=" },
+            // 焓湿图程序写出的图形文件：%TEMP%\Sequence\hshtmp.dat，及其元素、属性名
+            { 224, "%TEMP%" }, { 84, "Sequence" }, { 1038, "hshtmp.dat" },
+            { 1056, "没有找到焓湿图数据，请先在焓湿图中发送图形。" },
+            { 1080, "Texts" }, { 1094, "Lines" }, { 1108, "Arcs" }, { 1120, "PolyLines" }, { 1142, "Ellipses" },
+            { 1162, "StartX" }, { 1188, "StartY" }, { 1214, "Height" }, { 1230, "Angle" }, { 1244, "Color" },
+            { 1258, "Text" }, { 1270, "EndX" }, { 1292, "EndY" }, { 1314, "CenterX" }, { 1342, "CenterY" },
+            { 1370, "X" }, { 1386, "Y" }, { 1402, "Width" }, { 1416, "Filled" },
+            { 44, "TELLEZA" }, { 1432, "转换颜色" }, { 1462, "转换颜色失败：" },
         };
 
         public static string GetString(int key)
