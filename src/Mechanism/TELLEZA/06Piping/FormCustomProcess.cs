@@ -5,9 +5,6 @@ using Autodesk.Revit.DB;
 using WelviVio.LIB.HYControls;
 using WelviVio.Controls;
 using WelviVio;
-using WelviVio.MoreBase;
-using WelviVio.HVAC.HelperClass;
-using HVACSystemType;
 
 namespace WelviVio.HVAC
 {

@@ -1,7 +1,6 @@
 using WelviVio.Controls;
 using WelviVio.LIB;
 using WelviVio.LIB.HYControls;
-using HVACSystemType;
 using System;
 using System.Drawing;
 using System.IO;

@@ -21,6 +21,7 @@ namespace WelviVio.HVAC
 
         private void msBtn_Airconditioning_Click(object sender, EventArgs e)
         {
+            this.lb_AirStateList.Items.Add(this.tb_Add.Text);
         }
 
         private void msBtn_Normalization_Click(object sender, EventArgs e)
@@ -29,10 +30,13 @@ namespace WelviVio.HVAC
 
         private void msBtn_Clear_Click(object sender, EventArgs e)
         {
+            this.lb_AirStateList.Items.Clear();
         }
 
         private void msBtn_Del_Click(object sender, EventArgs e)
         {
+            if (this.lb_AirStateList.SelectedIndex >= 0)
+                this.lb_AirStateList.Items.RemoveAt(this.lb_AirStateList.SelectedIndex);
         }
 
         private void msBtn_Add_Click(object sender, EventArgs e)

@@ -2,15 +2,12 @@ using System;
 using System.Drawing.Drawing2D;
 using System.Windows.Forms;
 
-using DM = DataManage;
 
 using WelviVio.LIB;
 using WelviVio.Controls;
-using WelviVio.Revit.API;
 using Autodesk.Revit.DB;
 
 using CA = Autodesk.Revit.ApplicationServices;
-using CM = Autodesk.Revit.DB.Mechanical;
 
 namespace WelviVio.HVAC
 {
@@ -60,7 +57,7 @@ namespace WelviVio.HVAC
 
         private void btn_Cancel_Click(object sender, EventArgs e)
         {
-
+            this.Close();
         }
         #endregion
     }

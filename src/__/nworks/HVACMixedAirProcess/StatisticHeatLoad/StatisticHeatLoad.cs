@@ -1,12 +1,9 @@
 using System.Drawing.Drawing2D;
 using System.Windows.Forms;
-using DM = DataManage;
 using WelviVio.LIB;
 using WelviVio.Controls;
-using WelviVio.Revit.API;
 using Autodesk.Revit.DB;
 using CA = Autodesk.Revit.ApplicationServices;
-using CM = Autodesk.Revit.DB.Mechanical;
 
 namespace WelviVio.HVAC
 {
