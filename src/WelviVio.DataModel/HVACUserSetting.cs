@@ -26,6 +26,45 @@ namespace WelviVio.DataModel
 
         public List<string> getTELLEZADrawDataText() => Read("TELLEZADrawData", 20);
 
+        public void WriteTELLEZADrawSetTabPage(string page) => Write("TELLEZADrawSetTabPage", new List<string> { page });
+
+        public void WriteTELLEZADrawRangeText(List<string> values) => Write("TELLEZADrawRange", values);
+
+        public void WriteTELLEZADrawStyleText(List<string> values) => Write("TELLEZADrawStyle", values);
+
+        public void WriteTELLEZAStatePointTagContentText(List<string> values) => Write("TELLEZAStatePointTagContent", values);
+
+        public void WriteTELLEZAUnitAccuracyText(List<string> values) => Write("TELLEZAUnitAccuracy", values);
+
+        public void WriteTELLEZAAbbreviationSetText(List<string> values) => Write("TELLEZAAbbreviationSet", values);
+
+        public void WriteTELLEZADrawDataText(List<string> values) => Write("TELLEZADrawData", values);
+
+        private void Write(string key, List<string> values)
+        {
+            XmlDocument doc = new XmlDocument();
+            if (File.Exists(SettingFile))
+            {
+                doc.Load(SettingFile);
+            }
+            else
+            {
+                Directory.CreateDirectory(Path.GetDirectoryName(SettingFile));
+                doc.AppendChild(doc.CreateElement("HVACUserSetting"));
+            }
+            XmlNode node = doc.DocumentElement.SelectSingleNode(key);
+            if (node == null)
+            {
+                node = doc.DocumentElement.AppendChild(doc.CreateElement(key));
+            }
+            node.RemoveAll();
+            foreach (string value in values)
+            {
+                node.AppendChild(doc.CreateElement("V")).InnerText = value ?? string.Empty;
+            }
+            doc.Save(SettingFile);
+        }
+
         private List<string> Read(string key, int count)
         {
             List<string> values = new List<string>();
