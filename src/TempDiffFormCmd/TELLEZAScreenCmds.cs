@@ -140,3 +140,23 @@ namespace WelviVio.HVAC
         }
     }
 }
+
+namespace WelviVio.HVAC
+{
+    /// <summary>
+    /// 气象参数管理
+    /// </summary>
+    [Regeneration(RegenerationOption.Manual)]
+    [Journaling(JournalingMode.UsingCommandData)]
+    [Transaction(TransactionMode.Manual)]
+    public class MeteorologicalParamManageCmd : HYNoTranExternalCommand
+    {
+        public override Result HYExecute()
+        {
+            var form = new FormMeteorologicalParamManage();
+            form.ShowDialog();
+
+            return Result.Succeeded;
+        }
+    }
+}

@@ -26,6 +26,10 @@ namespace WelviVio.DataModel
 
         public List<string> getTELLEZADrawDataText() => Read("TELLEZADrawData", 20);
 
+        public List<string> GetMeteorologicalParamText() => Read("MeteorologicalParam", 2);
+
+        public void WriteMeteorologicalParamText(string[] values) => Write("MeteorologicalParam", new List<string>(values));
+
         public void WriteTELLEZADrawSetTabPage(string page) => Write("TELLEZADrawSetTabPage", new List<string> { page });
 
         public void WriteTELLEZADrawRangeText(List<string> values) => Write("TELLEZADrawRange", values);

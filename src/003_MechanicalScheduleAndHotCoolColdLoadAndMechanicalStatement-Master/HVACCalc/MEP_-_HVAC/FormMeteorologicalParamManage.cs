@@ -9,7 +9,6 @@ using HVAC;
 using WelviVio.Controls;
 using WelviVio.LIB;
 using WelviVio.LIB.HYControls;
-using WelviVio.LIB.HYControls.Design;
 
 namespace WelviVio.HVAC
 {
@@ -375,7 +374,7 @@ namespace WelviVio.HVAC
             string tableName = lstWeatherTbName[0];
             if (raOS.Checked)
             {
-                tableName = lstWeatherTbName[0];
+                tableName = lstWeatherTbName[2];
             }
             else if (raZZ.Checked)
             {
@@ -383,7 +382,7 @@ namespace WelviVio.HVAC
             }
             else
             {
-                tableName = lstWeatherTbName[2];
+                tableName = lstWeatherTbName[0];
             }
             return tableName;
         }
@@ -431,12 +430,13 @@ namespace WelviVio.HVAC
             try
             {
                 SQLiteDataOperate.SetDataSource2(SystemConfig.Instance.MeteorologySqlitePath);
+                TreeNode cityNode = tvMeteorologicalParam.SelectedNode;
                 string newCity = m_meteoroParamInfo.City;
                 DataTable dt = null;
                 while (true)
                 {
                     newCity = "tmpID_" + newCity;
-                    dt = SQLiteDataOperate.ExecQuery(string.Format("select * from ParamTables where FATHER='{0}' and FATHER1='{1}' and NAME='{2}'", SqlText(this.m_meteoroParamInfo.Country), SqlText(this.m_meteoroParamInfo.Province), SqlText(newCity)));
+                    dt = SQLiteDataOperate.ExecQuery(string.Format("select * from ParamTables where FATHER='{0}' and FATHER1='{1}' and NAME='{2}'", SqlText(cityNode.Parent.Name), SqlText(cityNode.Parent.Parent.Name), SqlText(newCity)));
                     if (dt.Rows.Count == 0)
                     {
                         break;
@@ -444,9 +444,9 @@ namespace WelviVio.HVAC
                 }
 
                 //复制城市
-                SQLiteDataOperate.ExecQuery(string.Format("insert into ParamTables(LEVEL,FATHER,FATHER1,NAME) VALUES(3,'{1}','{2}','{0}');insert into HeightParamInfo(GJ,SF,SZ,DM) VALUES('{1}','{2}','{0}','{3}')", SqlText(newCity), SqlText(this.m_meteoroParamInfo.Country), SqlText(this.m_meteoroParamInfo.Province), SqlText(this.m_meteoroParamInfo.Height)));
+                SQLiteDataOperate.ExecQuery(string.Format("insert into ParamTables(LEVEL,FATHER,FATHER1,NAME) VALUES(3,'{1}','{2}','{0}');insert into HeightParamInfo(GJ,SF,SZ,DM) VALUES('{2}','{1}',last_insert_rowid(),'{3}')", SqlText(newCity), SqlText(cityNode.Parent.Name), SqlText(cityNode.Parent.Parent.Name), SqlText(this.m_meteoroParamInfo.Height)));
 
-                dt = SQLiteDataOperate.ExecQuery(string.Format("select * from ParamTables where FATHER='{0}' and FATHER1='{1}' and NAME='{2}'", SqlText(this.m_meteoroParamInfo.Country), SqlText(this.m_meteoroParamInfo.Province), SqlText(this.m_meteoroParamInfo.City)));
+                dt = SQLiteDataOperate.ExecQuery(string.Format("select * from ParamTables where FATHER='{0}' and FATHER1='{1}' and NAME='{2}'", SqlText(cityNode.Parent.Name), SqlText(cityNode.Parent.Parent.Name), SqlText(this.m_meteoroParamInfo.City)));
                 if (dt.Rows.Count == 0)
                 {
                     return;
@@ -455,7 +455,7 @@ namespace WelviVio.HVAC
                 string province1 = dt.Rows[0]["ID"].ToString();
 
                 string geSQL = "select * from ParamTables where FATHER='{0}' and FATHER1='{1}' and NAME='{2}'";
-                dt = SQLiteDataOperate.ExecQuery(string.Format(geSQL, SqlText(this.m_meteoroParamInfo.Country), SqlText(this.m_meteoroParamInfo.Province), SqlText(newCity)));
+                dt = SQLiteDataOperate.ExecQuery(string.Format(geSQL, SqlText(cityNode.Parent.Name), SqlText(cityNode.Parent.Parent.Name), SqlText(newCity)));
                 if (dt.Rows.Count == 0)
                 {
                     return;
