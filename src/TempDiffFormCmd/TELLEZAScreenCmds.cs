@@ -139,10 +139,7 @@ namespace WelviVio.HVAC
             return Result.Succeeded;
         }
     }
-}
 
-namespace WelviVio.HVAC
-{
     /// <summary>
     /// 气象参数管理
     /// </summary>

@@ -175,6 +175,7 @@ namespace Autodesk.Revit.DB
     public class Document
     {
         private int m_nextId = 1000;
+        private readonly int m_initial;
         internal readonly List<Element> Elements = new List<Element>();
         internal Transaction m_openTransaction;
 
@@ -191,14 +192,13 @@ namespace Autodesk.Revit.DB
             AddElement(new TextNoteType { Name = "3.5mm" });
             AddElement(new FilledRegionType { Name = "Solid Black" });
             ActiveView = (View)AddElement(new View { Name = activeViewType + " 1", ViewType = activeViewType, RightDirection = XYZ.BasisX, UpDirection = XYZ.BasisY });
-            Initial = Elements.Count;
+            m_initial = Elements.Count;
         }
 
         public Settings Settings { get; }
         public Creation.Document Create { get; }
         public View ActiveView { get; }
         public bool IsWorkshared => false;
-        public int Initial { get; }
         public Element GetElement(ElementId id) => Elements.FirstOrDefault(e => e.Id.Equals(id));
         public void Regenerate() { }
         public void SynchronizeWithCentral(TransactWithCentralOptions transact, SynchronizeWithCentralOptions sync)
@@ -209,7 +209,7 @@ namespace Autodesk.Revit.DB
         // What commands left in the document: the elements added after it was made.
         public IEnumerable<string> DescribeNewElements()
         {
-            return Elements.Skip(Initial).Where(e => !(e is GraphicsStyle)).Select(e => e.GetType().Name + " " + e.Describe());
+            return Elements.Skip(m_initial).Where(e => !(e is GraphicsStyle)).Select(e => e.GetType().Name + " " + e.Describe());
         }
 
         internal int NextId() => m_nextId++;

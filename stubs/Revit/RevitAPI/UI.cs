@@ -50,10 +50,8 @@ namespace Autodesk.Revit.ApplicationServices
 {
     public class Application
     {
+        // Revit raises this when a transaction ends with warnings; the stand-in's document makes none.
         public event EventHandler<DB.Events.FailuresProcessingEventArgs> FailuresProcessing;
-
-        // Revit raises this when a transaction ends with warnings.
-        public void RaiseFailuresProcessing(DB.Events.FailuresProcessingEventArgs args) { FailuresProcessing?.Invoke(this, args); }
     }
 }
 
