@@ -17,7 +17,6 @@ namespace WelviVio.Revit
 
         public Result Execute(ExternalCommandData commandData, ref string message, ElementSet elements)
         {
-            BuryingPointOperator.RecordCommandBuryingPoint();
             m_Revit = commandData;
             return HYExecute();
         }
