@@ -62,7 +62,7 @@ namespace WelviVio.HVAC.Tests
         public void NoChartFile_GivesItsMessage()
         {
             File.Delete(ChartFile);
-            Assert.Equal("没有找到焓湿图数据，请先在焓湿图中发送图形。", new DrawTELLEZA(new Document()).Excute(XYZ.Zero));
+            Assert.Equal("没有找到焓湿图数据，请先在焓湿图中发送图形。", new DrawTELLEZA(new Document()).Excute(new XYZ(0, 0, 0)));
         }
 
         [Fact]

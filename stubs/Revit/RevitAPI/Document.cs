@@ -8,7 +8,7 @@ using System.Linq;
 namespace Autodesk.Revit.DB
 {
     public enum ViewType { FloorPlan, CeilingPlan, Elevation, ThreeD, DraftingView, Section, Legend, Schedule }
-    public enum BuiltInCategory { OST_Lines = -2000051, OST_TextNotes = -2000300, OST_DetailComponents = -2002000 }
+    public enum BuiltInCategory { OST_Lines = -2000051 }
     public enum BuiltInParameter
     {
         TEXT_SIZE, LINE_COLOR, TEXT_BACKGROUND, TEXT_TAB_SIZE, TEXT_WIDTH_SCALE, TEXT_FONT,
@@ -22,7 +22,6 @@ namespace Autodesk.Revit.DB
     {
         public ElementId(int id) { IntegerValue = id; }
         public int IntegerValue { get; }
-        public static ElementId InvalidElementId => new ElementId(-1);
         public override bool Equals(object obj) => obj is ElementId o && o.IntegerValue == IntegerValue;
         public override int GetHashCode() => IntegerValue;
         public override string ToString() => IntegerValue.ToString();

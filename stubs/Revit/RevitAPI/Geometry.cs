@@ -12,7 +12,6 @@ namespace Autodesk.Revit.DB
         public double X { get; }
         public double Y { get; }
         public double Z { get; }
-        public static XYZ Zero => new XYZ(0, 0, 0);
         public static XYZ BasisX => new XYZ(1, 0, 0);
         public static XYZ BasisY => new XYZ(0, 1, 0);
         public static XYZ BasisZ => new XYZ(0, 0, 1);
