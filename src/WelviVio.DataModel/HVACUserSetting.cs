@@ -10,7 +10,7 @@ namespace WelviVio.DataModel
     /// </summary>
     public class HVACUserSetting
     {
-        public static string SettingFile => Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "WelviVio", "HVACUserSetting.xml");
+        private static string SettingFile => Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "WelviVio", "HVACUserSetting.xml");
 
         public string GetTELLEZADrawSetTabPage() => Read("TELLEZADrawSetTabPage", 1)[0];
 
