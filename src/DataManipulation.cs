@@ -465,7 +465,7 @@ namespace WelviVio.HVAC
                 this.centerPointY = Convert.ToDouble(centerPointY) / 30.48;
                 ellipsesColor = ColorManage.TransformColor(color);
                 filledNum = Convert.ToInt32(filled);
-                ellipsesWidth = Convert.ToDouble(width) / 304.8 * 2.0;
+                ellipsesWidth = Convert.ToDouble(width) / 30.48 * 2.0;
                 ellipsesHeight = Convert.ToDouble(height) / 30.48 * 2.0;
             }
             catch (Exception ex)

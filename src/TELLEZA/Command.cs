@@ -76,6 +76,7 @@ namespace WelviVio.HVAC
 
             HideWarningAndErroringKit hideWarningAndErroringKit = new HideWarningAndErroringKit(new List<string>() { "已复制的内容对象位于其源模型范围之外" }, HideWarningAndErroringKit.HideKitEnum.OkOnly);
             commandData.Application.Application.FailuresProcessing += hideWarningAndErroringKit.OnFailuresProcessing;
+            try
             {
                 //确保隐藏通信文件被删除。
                 Delete(false);
@@ -118,6 +119,10 @@ namespace WelviVio.HVAC
                     }
                 };
 
+            }
+            finally
+            {
+                commandData.Application.Application.FailuresProcessing -= hideWarningAndErroringKit.OnFailuresProcessing;
             }
             commandData.Application.ActiveUIDocument.Document.SynchronizeWithCentralRelinquish();//与中心同步并保留所有者
             return Result.Succeeded;

@@ -126,7 +126,7 @@ static class Program
         double td = data.SummerOrWinterWorkCondition ? data.InDryBulbTemp : data.InDryBulbTempWinter;
         double rd = data.SummerOrWinterWorkCondition ? data.InRelativeHumidity : data.InRelativeHumidityWinter;
         double dN = DAt(td, rd / 100.0);
-        ellipses.Add(new[] { F(X(dN)), F(Y(td)), F(style.StatePointSize), F(style.StatePointSize), Color(style.StatePointColor), "1" });
+        ellipses.Add(new[] { F(X(dN)), F(Y(td)), F(style.StatePointSize / 10.0), F(style.StatePointSize / 10.0), Color(style.StatePointColor), "1" });   // size in mm, the file in cm
         text(X(dN) + 1, Y(td) + 1, "N", Color(style.StatePointColor));
         if (data.TitleInfo)
         {

@@ -16,12 +16,12 @@ namespace WelviVio.HVAC.Tests
     {
         internal static string ChartFile => Path.Combine(Environment.ExpandEnvironmentVariables("%TEMP%"), "Sequence", "hshtmp.dat");
 
-        // 图形文件单位为 cm，Revit 内部为英尺；颜色为 BBGGRR
+        // 图形文件单位为 cm，Revit 内部为英尺；颜色为 BBGGRR；第一段弧半径为 0，画不出，其余照画
         private const string Chart = @"<?xml version=""1.0"" encoding=""utf-8""?>
 <TELLEZA>
   <Texts><T StartX=""30.48"" StartY=""0"" Height=""35"" Angle=""0"" Color=""0000FF"" Text=""25℃"" /></Texts>
   <Lines><L StartX=""0"" StartY=""0"" EndX=""30.48"" EndY=""60.96"" Color=""FF0000"" /></Lines>
-  <Arcs><A CenterX=""0"" CenterY=""0"" StartX=""30.48"" StartY=""0"" EndX=""0"" EndY=""30.48"" Color=""000000"" /></Arcs>
+  <Arcs><A CenterX=""0"" CenterY=""0"" StartX=""0"" StartY=""0"" EndX=""0"" EndY=""0"" Color=""000000"" /><A CenterX=""0"" CenterY=""0"" StartX=""30.48"" StartY=""0"" EndX=""0"" EndY=""30.48"" Color=""000000"" /></Arcs>
   <PolyLines>
     <P Color=""00FF00""><Points><Pt X=""0"" Y=""0"" /><Pt X=""30.48"" Y=""0"" /><Pt X=""30.48"" Y=""30.48"" /></Points></P>
     <P Color=""00FF00""><Points><Pt X=""0"" Y=""0"" /><Pt X=""6"" Y=""1"" /><Pt X=""12"" Y=""3"" /><Pt X=""18"" Y=""6"" /><Pt X=""24"" Y=""10"" /><Pt X=""30.48"" Y=""15"" /></Points></P>
@@ -47,7 +47,7 @@ namespace WelviVio.HVAC.Tests
                 "DetailArc TELLEZA-000 center (10, 20, 0) r=1 (11, 20, 0)-(10, 21, 0)",
                 "DetailArc TELLEZA-000 center (10, 20, 0) r=1 (10, 19, 0)-(11, 20, 0)",
                 "TextNote 3.50@59700 (11, 20, 0) \"25℃\"",
-                "FilledRegion TELLEZA-59700 center (12, 21, 0) r=0.033 (12.033, 21, 0)-(11.967, 21, 0) center (12, 21, 0) r=0.033 (11.967, 21, 0)-(12.033, 21, 0)",
+                "FilledRegion TELLEZA-59700 center (12, 21, 0) r=0.328 (12.328, 21, 0)-(11.672, 21, 0) center (12, 21, 0) r=0.328 (11.672, 21, 0)-(12.328, 21, 0)",   // 5 cm: r = 10 cm
                 "DetailLine TELLEZA-05970 (10, 20, 0)-(11, 20, 0)",                              // 3 points: two lines
                 "DetailLine TELLEZA-05970 (11, 20, 0)-(11, 21, 0)",
                 "DetailNurbSpline TELLEZA-05970 6 points (10, 20, 0)-(11, 20.492, 0)",           // 6 points: a spline
@@ -74,6 +74,22 @@ namespace WelviVio.HVAC.Tests
             List<string> shown = Dialogs.Answer(() => Assert.Equal(Result.Failed, ((IExternalCommand)new CommandTELLEZA()).Execute(data, ref message, new ElementSet())));
             Assert.Single(shown, s => s.StartsWith("当前视图不能使用此功能"));
             Assert.Empty(doc.DescribeNewElements());
+        }
+
+        [Fact]
+        public void Command_LeavesNoFailuresHandler_OnItsWayOut()
+        {
+            // the tests' copy of the add-in has no chart program beside it: starting it fails
+            UIApplication app = new UIApplication(new UIDocument(new Document()));
+            string message = "";
+            Assert.ThrowsAny<Exception>(() => ((IExternalCommand)new CommandTELLEZA()).Execute(new ExternalCommandData(app), ref message, new ElementSet()));
+            Assert.Null(app.Application.GetType().GetField("FailuresProcessing", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(app.Application));
+        }
+
+        [Fact]
+        public void ChartFrame_ReportsItsLinesDrawn()
+        {
+            Assert.True(new CaleData.TELLEZAChartFrame { BeDrawTile = true }.DrawFrame());
         }
     }
 

@@ -251,6 +251,7 @@ namespace Autodesk.Revit.DB
         protected Transaction(Document document) { m_doc = document; }
         public TransactionStatus Start()
         {
+            if (HasStarted()) throw new Exceptions.InvalidOperationException("The transaction has already been started.");
             m_added.Clear();
             m_outer = m_doc.m_openTransaction;
             m_doc.m_openTransaction = this;
@@ -268,9 +269,10 @@ namespace Autodesk.Revit.DB
             m_doc.Remove(m_added);
             return TransactionStatus.RolledBack;
         }
+        public bool HasStarted() => m_doc.m_openTransaction == this;
         private void End()
         {
-            if (m_doc.m_openTransaction != this) throw new Exceptions.InvalidOperationException("The transaction has not been started.");
+            if (!HasStarted()) throw new Exceptions.InvalidOperationException("The transaction has not been started.");
             m_doc.m_openTransaction = m_outer;
         }
     }

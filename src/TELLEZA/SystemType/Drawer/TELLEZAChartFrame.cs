@@ -12,7 +12,7 @@ namespace WelviVio.HVAC.CaleData
             bool flag = false;
             if (this.m_bDrawTile)
                 this.CalculateInsertionPnt(this.PickOriginalPnt);
-            this.DrawFrameLines();
+            flag = this.DrawFrameLines();
             return flag;
         }
 

@@ -290,6 +290,10 @@ namespace WelviVio.HVAC
                         catch (Exception ex)
                         {
                             string s2 = ex.Message;
+                            if (subTransaction.HasStarted())
+                            {
+                                subTransaction.RollBack();
+                            }
                         }
                     }
                 }
@@ -323,6 +327,10 @@ namespace WelviVio.HVAC
                         catch (Exception ex2)
                         {
                             string s3 = ex2.Message;
+                            if (subTransaction.HasStarted())
+                            {
+                                subTransaction.RollBack();
+                            }
                         }
                     }
                 }
@@ -359,6 +367,10 @@ namespace WelviVio.HVAC
                             catch (Exception ex3)
                             {
                                 string s4 = ex3.Message;
+                                if (subTransaction.HasStarted())
+                                {
+                                    subTransaction.RollBack();
+                                }
                             }
                         }
                     }
@@ -393,6 +405,10 @@ namespace WelviVio.HVAC
                         catch (Exception ex4)
                         {
                             string s5 = ex4.Message;
+                            if (subTransaction.HasStarted())
+                            {
+                                subTransaction.RollBack();
+                            }
                         }
                     }
                 }
@@ -452,6 +468,10 @@ namespace WelviVio.HVAC
                         catch (Exception ex5)
                         {
                             string s6 = ex5.Message;
+                            if (subTransaction.HasStarted())
+                            {
+                                subTransaction.RollBack();
+                            }
                         }
                     }
                 }
