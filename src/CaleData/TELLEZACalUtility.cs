@@ -381,6 +381,10 @@ namespace WelviVio.HVAC.CaleData
             }
             double dPv = 0.0;
             resultStatus = this.Cal_Pv_TdbandTwb(dTdb, dTwb, out  dPv);
+            if (resultStatus != _ErrorStatus.eNormal)
+            {
+                return resultStatus;
+            }
             if (dPs < TELLEZAPrecision.PRECISION9)
             {
                 dRH = 1;
@@ -558,7 +562,7 @@ namespace WelviVio.HVAC.CaleData
                 return _ErrorStatus.eOutSv;
             }
 
-            double tempTdb_down = -9.0;
+            double tempTdb_down = -99.0;
             double tempTdb_Up = 100.0;
             double tempTdb_Mid = tempTdb_down;
             double tempSv = 0.0;

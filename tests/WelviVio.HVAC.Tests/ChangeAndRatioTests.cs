@@ -97,6 +97,15 @@ namespace WelviVio.HVAC.Tests
             Assert.True(line.IntersectWith(new HSTHDSameRHRefLine(0.9), ref pts));
             Assert.Equal(0.9, pts[0].GetRH(), 2);
             Assert.True(line.IsOnCurve(pts[0]));
+
+            // a chord of the 50 % curve, one end on a step of the scan (d 0.01 … 100 in 50 steps): both ends found
+            TELLEZAStatuePoint a = new TELLEZAStatuePoint(B), b = new TELLEZAStatuePoint(B);
+            Assert.True(a.SetBy_DandRH(0.01 + 4 * (100 - 0.01) / 50, 0.5) && b.SetBy_DandRH(15, 0.5));
+            pts = new List<TELLEZAStatuePoint>();
+            Assert.True(new HSTHDASRefLine(a, b).IntersectWith(new HSTHDSameRHRefLine(0.5), ref pts));
+            Assert.Equal(2, pts.Count);
+            Assert.Equal(a.GetD(), pts[0].GetD(), 3);
+            Assert.Equal(15, pts[1].GetD(), 3);
         }
 
         [Fact]
@@ -120,6 +129,10 @@ namespace WelviVio.HVAC.Tests
             Assert.Equal(n.GetD() - 1, p.GetD(), 3);
 
             Assert.False(line.MovePnt_Tdis(Pnt(30, 0.2), 1)); // not on the line
+
+            p = Pnt(55, 0.8);                               // d 88.4: saturated along ε 2600 only past d 100
+            Assert.False(new HSTHDASRefLine(Pnt(55, 0.8), 2.6, 0.001).MovePnt_RHdis(p, 0.2));
+            Assert.Equal(0.8, p.GetRH(), 3);
         }
     }
 }

@@ -88,6 +88,10 @@ namespace WelviVio.HVAC.Tests
             Assert.Equal(32, e2.GetTdb(), 3);
             Assert.Equal(35, fresh.GetTdb(), 6);                         // the inputs stay
             Assert.False(f.CalRecoverState(fresh, 0, exhaust, 1.0, 0.6, 0.7, ref f2, ref e2));
+
+            Assert.True(f.CalRecoverState(fresh, 2.0, exhaust, 1.0, 0.6, 0.7, ref f2, ref e2));
+            Assert.Equal(31.5, f2.GetTdb(), 3);                         // 35 + 0.7 × 1/2 × (25 − 35): the larger flow changes less
+            Assert.Equal(32, e2.GetTdb(), 3);
         }
     }
 }

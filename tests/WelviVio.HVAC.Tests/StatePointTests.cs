@@ -66,6 +66,10 @@ namespace WelviVio.HVAC.Tests
                     bad += string.Format(" {0}(t={1:F2},d={2:F3})", name, p.GetTdb(), p.GetD());
             }
             Assert.Equal("", bad);
+
+            TELLEZAStatuePoint cold = Pnt(-20, 0.5), byHSv = new TELLEZAStatuePoint(B);
+            Assert.True(byHSv.SetBy_HandSv(cold.GetH(), cold.GetSv()));
+            Assert.Equal(-20, byHSv.GetTdb(), 1);
         }
 
         [Fact]
@@ -75,6 +79,7 @@ namespace WelviVio.HVAC.Tests
             Assert.False(p.SetBy_TdbandRH(25, 1.5));
             Assert.Equal("干球温度和相对湿度计算焓值时", p.sErrorString);
             Assert.False(p.SetBy_TdbandTwb(20, 25));
+            Assert.Equal(_ErrorStatus.eDBandWBError, new TELLEZACalUtility(B).Cal_RH_TdbandTwb(20, 25, out double rh));
             Assert.Equal("相对湿度超出范围", ErrorString.GetErrorString(_ErrorStatus.eOutRH));
             Assert.Equal("湿球温度高于干球温度", ErrorString.GetErrorString(_ErrorStatus.eDBandWBError));
         }

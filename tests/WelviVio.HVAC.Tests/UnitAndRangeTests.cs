@@ -21,6 +21,15 @@ namespace WelviVio.HVAC.Tests
             v = 1.0;
             u.H_Trans(ref v, _EnUnit_H.ekJkg_H, _EnUnit_H.ekCalkg_H);
             Assert.Equal(0.239, v, 3);
+            v = 1.0;
+            u.H_Trans(ref v, _EnUnit_H.ekCal15kg_H, _EnUnit_H.ekJkg_H);
+            Assert.Equal(4.1855, v, 4);
+            v = 1.0;
+            u.P_Trans(ref v, _EnUnit_P.elbfin2_P, _EnUnit_P.emBar_P);
+            Assert.Equal(68.95, v, 2);
+            v = 760;
+            u.P_Trans(ref v, _EnUnit_P.emmHg_P, _EnUnit_P.emBar_P);
+            Assert.Equal(1013.25, v, 2);
             v = 3.6;
             u.W_Trans(ref v, _EnUnit_W.ekgh_W, _EnUnit_W.egs_W);
             Assert.Equal(1.0, v, 6);

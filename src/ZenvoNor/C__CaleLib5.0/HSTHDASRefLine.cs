@@ -352,7 +352,7 @@ namespace WelviVio.HVAC.CaleData
                 return staPnt.SetBy_HandD(pntNew.GetH(), pntNew.GetD());
             }
             
-            return true;
+            return false;
         }
 
         /// <summary>

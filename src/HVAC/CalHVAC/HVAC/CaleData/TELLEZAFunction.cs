@@ -194,7 +194,7 @@ namespace WelviVio.HVAC.CaleData
 
                     if (TELLEZACalUtility.EQUAL(dB1 * dB2, 0, TELLEZAPrecision.PRECISION5))
                     {
-                        if (TELLEZACalUtility.EQUAL(dB1, 0, TELLEZAPrecision.PRECISION3))
+                        if (TELLEZACalUtility.EQUAL(dB1, 0, TELLEZAPrecision.PRECISION3) && dCurD == dMinD) //之后各步的起点即上一步的终点，已在上一步计入
                         {
                             dD1 = dCurD;
                             GetH_OnLine(dA, dB, dC, dD1, ref dH1);
@@ -202,8 +202,16 @@ namespace WelviVio.HVAC.CaleData
                         }
                         if (TELLEZACalUtility.EQUAL(dB2, 0, TELLEZAPrecision.PRECISION3))
                         {
-                            dD2 = dCurD + dStep;
-                            GetH_OnLine(dA, dB, dC, dD2, ref dH2);
+                            if (count < 1)
+                            {
+                                dD1 = dCurD + dStep;
+                                GetH_OnLine(dA, dB, dC, dD1, ref dH1);
+                            }
+                            else
+                            {
+                                dD2 = dCurD + dStep;
+                                GetH_OnLine(dA, dB, dC, dD2, ref dH2);
+                            }
                             count++;
                         }
 
@@ -686,10 +694,10 @@ namespace WelviVio.HVAC.CaleData
                 return false;
             }
 
-            double dT1Z = dXrCof * dFw1 * (Pnt2.GetTdb() - Pnt1.GetTdb()) / Math.Min(dFw1, dFw2) + Pnt1.GetTdb();
-            double dT2Z = dXrCof * dFw2 * (Pnt1.GetTdb() - Pnt2.GetTdb()) / Math.Min(dFw1, dFw2) + Pnt2.GetTdb();
-            double dH1Z = dQrCof * dFw1 * (Pnt2.GetH() - Pnt1.GetH()) / Math.Min(dFw1, dFw2) + Pnt1.GetH();
-            double dH2Z = dQrCof * dFw2 * (Pnt1.GetH() - Pnt2.GetH()) / Math.Min(dFw1, dFw2) + Pnt2.GetH();
+            double dT1Z = dXrCof * Math.Min(dFw1, dFw2) * (Pnt2.GetTdb() - Pnt1.GetTdb()) / dFw1 + Pnt1.GetTdb();
+            double dT2Z = dXrCof * Math.Min(dFw1, dFw2) * (Pnt1.GetTdb() - Pnt2.GetTdb()) / dFw2 + Pnt2.GetTdb();
+            double dH1Z = dQrCof * Math.Min(dFw1, dFw2) * (Pnt2.GetH() - Pnt1.GetH()) / dFw1 + Pnt1.GetH();
+            double dH2Z = dQrCof * Math.Min(dFw1, dFw2) * (Pnt1.GetH() - Pnt2.GetH()) / dFw2 + Pnt2.GetH();
 
             return (Pnt11.SetBy_HandTdb(dH1Z, dT1Z) && Pnt22.SetBy_HandTdb(dH2Z, dT2Z));
         }
