@@ -74,117 +74,117 @@ namespace WelviVio.HVAC
 
         private void cbAll_CheckLimit(object sender, EventArgs e)
         {
-            int num = 0;
+            int checkedCount = 0;
             if (this.cb_T.Checked)
             {
-                num++;
+                checkedCount++;
             }
             if (this.cb_H.Checked)
             {
-                num++;
+                checkedCount++;
             }
             if (this.cb_I.Checked)
             {
-                num++;
+                checkedCount++;
             }
             if (this.cb_XT.Checked)
             {
-                num++;
+                checkedCount++;
             }
             if (this.cb_XE.Checked)
             {
-                num++;
+                checkedCount++;
             }
             if (this.cb_WHH.Checked)
             {
-                num++;
+                checkedCount++;
             }
             if (this.cb_WXX.Checked)
             {
-                num++;
+                checkedCount++;
             }
             if (this.cb_V.Checked)
             {
-                num++;
+                checkedCount++;
             }
-            if (num == 1)
+            if (checkedCount == 1)
             {
                 this.SetAllUIEnable();
                 if (this.cb_H.Checked)
                 {
                     this.cb_V.Enabled = false;
-                    ((Control)this.tb_Hch).Enabled = false;
+                    this.tb_Hch.Enabled = false;
                 }
                 if (this.cb_I.Checked)
                 {
                     this.cb_XT.Enabled = false;
-                    ((Control)this.tbTemper_Color).Enabled = false;
+                    this.tbTemper_Color.Enabled = false;
                     this.cb_WHH.Enabled = false;
-                    ((Control)this.tbEnthal_Color).Enabled = false;
+                    this.tbEnthal_Color.Enabled = false;
                 }
                 if (this.cb_V.Checked)
                 {
                     this.cb_H.Enabled = false;
-                    ((Control)this.tb_checkDivideH).Enabled = false;
+                    this.tb_checkDivideH.Enabled = false;
                 }
                 if (this.cb_XT.Checked)
                 {
                     this.cb_I.Enabled = false;
-                    ((Control)this.tbWty).Enabled = false;
+                    this.tbWty.Enabled = false;
                     this.cb_WHH.Enabled = false;
-                    ((Control)this.tbEnthal_Color).Enabled = false;
+                    this.tbEnthal_Color.Enabled = false;
                 }
                 if (this.cb_WHH.Checked)
                 {
                     this.cb_I.Enabled = false;
-                    ((Control)this.tbWty).Enabled = false;
+                    this.tbWty.Enabled = false;
                     this.cb_XT.Enabled = false;
-                    ((Control)this.tbTemper_Color).Enabled = false;
+                    this.tbTemper_Color.Enabled = false;
                     return;
                 }
             }
-            else if (num == 2)
+            else if (checkedCount == 2)
             {
                 this.SetAllUIUnable();
                 if (this.cb_T.Checked)
                 {
                     this.cb_T.Enabled = true;
-                    ((Control)this.tb_checkDivideT).Enabled = true;
+                    this.tb_checkDivideT.Enabled = true;
                 }
                 if (this.cb_H.Checked)
                 {
                     this.cb_H.Enabled = true;
-                    ((Control)this.tb_checkDivideH).Enabled = true;
+                    this.tb_checkDivideH.Enabled = true;
                 }
                 if (this.cb_XT.Checked)
                 {
                     this.cb_XT.Enabled = true;
-                    ((Control)this.tbTemper_Color).Enabled = true;
+                    this.tbTemper_Color.Enabled = true;
                 }
                 if (this.cb_I.Checked)
                 {
                     this.cb_I.Enabled = true;
-                    ((Control)this.tbWty).Enabled = true;
+                    this.tbWty.Enabled = true;
                 }
                 if (this.cb_WHH.Checked)
                 {
                     this.cb_WHH.Enabled = true;
-                    ((Control)this.tbEnthal_Color).Enabled = true;
+                    this.tbEnthal_Color.Enabled = true;
                 }
                 if (this.cb_XE.Checked)
                 {
                     this.cb_XE.Enabled = true;
-                    ((Control)this.tbHum_Color).Enabled = true;
+                    this.tbHum_Color.Enabled = true;
                 }
                 if (this.cb_WXX.Checked)
                 {
                     this.cb_WXX.Enabled = true;
-                    ((Control)this.tbTemper_Font).Enabled = true;
+                    this.tbTemper_Font.Enabled = true;
                 }
                 if (this.cb_V.Checked)
                 {
                     this.cb_V.Enabled = true;
-                    ((Control)this.tb_Hch).Enabled = true;
+                    this.tb_Hch.Enabled = true;
                     return;
                 }
             }
@@ -197,41 +197,41 @@ namespace WelviVio.HVAC
         private void SetAllUIEnable()
         {
             this.cb_T.Enabled = true;
-            ((Control)this.tb_checkDivideT).Enabled = true;
+            this.tb_checkDivideT.Enabled = true;
             this.cb_H.Enabled = true;
-            ((Control)this.tb_checkDivideH).Enabled = true;
+            this.tb_checkDivideH.Enabled = true;
             this.cb_XT.Enabled = true;
-            ((Control)this.tbTemper_Color).Enabled = true;
+            this.tbTemper_Color.Enabled = true;
             this.cb_I.Enabled = true;
-            ((Control)this.tbWty).Enabled = true;
+            this.tbWty.Enabled = true;
             this.cb_WHH.Enabled = true;
-            ((Control)this.tbEnthal_Color).Enabled = true;
+            this.tbEnthal_Color.Enabled = true;
             this.cb_XE.Enabled = true;
-            ((Control)this.tbHum_Color).Enabled = true;
+            this.tbHum_Color.Enabled = true;
             this.cb_WXX.Enabled = true;
-            ((Control)this.tbTemper_Font).Enabled = true;
+            this.tbTemper_Font.Enabled = true;
             this.cb_V.Enabled = true;
-            ((Control)this.tb_Hch).Enabled = true;
+            this.tb_Hch.Enabled = true;
         }
 
         private void SetAllUIUnable()
         {
             this.cb_T.Enabled = false;
-            ((Control)this.tb_checkDivideT).Enabled = false;
+            this.tb_checkDivideT.Enabled = false;
             this.cb_H.Enabled = false;
-            ((Control)this.tb_checkDivideH).Enabled = false;
+            this.tb_checkDivideH.Enabled = false;
             this.cb_XT.Enabled = false;
-            ((Control)this.tbTemper_Color).Enabled = false;
+            this.tbTemper_Color.Enabled = false;
             this.cb_I.Enabled = false;
-            ((Control)this.tbWty).Enabled = false;
+            this.tbWty.Enabled = false;
             this.cb_WHH.Enabled = false;
-            ((Control)this.tbEnthal_Color).Enabled = false;
+            this.tbEnthal_Color.Enabled = false;
             this.cb_XE.Enabled = false;
-            ((Control)this.tbHum_Color).Enabled = false;
+            this.tbHum_Color.Enabled = false;
             this.cb_WXX.Enabled = false;
-            ((Control)this.tbTemper_Font).Enabled = false;
+            this.tbTemper_Font.Enabled = false;
             this.cb_V.Enabled = false;
-            ((Control)this.tb_Hch).Enabled = false;
+            this.tb_Hch.Enabled = false;
         }
     }
 }
