@@ -37,17 +37,15 @@ namespace WelviVio.HVAC
                 DataManipulation dataManipulation = new DataManipulation();
                 WelviVio.LIB.HYDebugView.WriteDebugInfo("开始下载数据.", "Track");
                 allInfo = dataManipulation.GetAllInfo();
-                bool flag = !string.IsNullOrEmpty(allInfo);
-                if (flag)
+                if (!string.IsNullOrEmpty(allInfo))
                 {
                     return allInfo;
                 }
                 else
                 {
-                    int num = this.CalculateProgressBarValue(dataManipulation);
-                    progressBarForm = new ProgressBarForm(num + 1, ProgressBarStyle.Blocks, true);
-                    bool flag2 = !this.RefreshProgress(progressBarForm, "开始写入数据信息......", true);
-                    if (flag2)
+                    int count = this.CalculateProgressBarValue(dataManipulation);
+                    progressBarForm = new ProgressBarForm(count + 1, ProgressBarStyle.Blocks, true);
+                    if (!this.RefreshProgress(progressBarForm, "开始写入数据信息......", true))
                     {
                         allInfo = "";
                     }
@@ -62,9 +60,8 @@ namespace WelviVio.HVAC
                     }
                 }
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                string s1 = ex.Message;
                 if (progressBarForm != null)
                 {
                     progressBarForm.Close();
@@ -77,72 +74,60 @@ namespace WelviVio.HVAC
 
         private int CalculateProgressBarValue(DataManipulation dataManipulation)
         {
-            int num = 0;
-            bool flag = dataManipulation.TELLEZAArcs != null;
-            if (flag)
+            int count = 0;
+            if (dataManipulation.TELLEZAArcs != null)
             {
-                num += dataManipulation.TELLEZAArcs.Count;
+                count += dataManipulation.TELLEZAArcs.Count;
             }
 
-            bool flag2 = dataManipulation.TELLEZAEllipses != null;
-            if (flag2)
+            if (dataManipulation.TELLEZAEllipses != null)
             {
-                num += dataManipulation.TELLEZAEllipses.Count;
+                count += dataManipulation.TELLEZAEllipses.Count;
             }
 
-            bool flag3 = dataManipulation.TELLEZALines != null;
-            if (flag3)
+            if (dataManipulation.TELLEZALines != null)
             {
-                num += dataManipulation.TELLEZALines.Count;
+                count += dataManipulation.TELLEZALines.Count;
             }
 
-            bool flag4 = dataManipulation.TELLEZAPolyLines != null;
-            if (flag4)
+            if (dataManipulation.TELLEZAPolyLines != null)
             {
-                num += dataManipulation.TELLEZAPolyLines.Count;
+                count += dataManipulation.TELLEZAPolyLines.Count;
             }
 
-            bool flag5 = dataManipulation.TELLEZATexts != null;
-            if (flag5)
+            if (dataManipulation.TELLEZATexts != null)
             {
-                num += dataManipulation.TELLEZATexts.Count;
+                count += dataManipulation.TELLEZATexts.Count;
             }
 
-            num *= 2;
-            return num;
+            count *= 2;
+            return count;
         }
 
         private bool RefreshProgress(ProgressBarForm progressBar, string refreashMessage, bool show = false)
         {
-            bool flag = show;
-            bool flag2;
-            if (flag)
+            if (show)
             {
                 progressBar.Text = refreashMessage + "...请稍等.";
                 progressBar.ShowInTaskbar = false;
                 progressBar.Show(m_HwndRevit);
                 progressBar.RefreshProgressBar();
-                bool mStopTag = progressBar.m_stopTag;
-                if (mStopTag)
+                if (progressBar.m_stopTag)
                 {
-                    flag2 = false;
-                    return flag2;
+                    return false;
                 }
             }
             else
             {
                 progressBar.Text = refreashMessage + "...请稍等.";
                 progressBar.RefreshProgressBar();
-                bool mStopTag2 = progressBar.m_stopTag;
-                if (mStopTag2)
+                if (progressBar.m_stopTag)
                 {
-                    flag2 = false;
-                    return flag2;
+                    return false;
                 }
             }
 
-            flag2 = true;
-            return flag2;
+            return true;
         }
 
         private void RegisterTELLEZAStyle(DataManipulation dataManipulation, ProgressBarForm progressBar)
@@ -151,16 +136,14 @@ namespace WelviVio.HVAC
             try
             {
                 transaction.Start();
-                int num = 0;
-                bool flag = dataManipulation.TELLEZALines != null && dataManipulation.TELLEZALines.Count > 0;
-                if (flag)
+                int index = 0;
+                if (dataManipulation.TELLEZALines != null && dataManipulation.TELLEZALines.Count > 0)
                 {
-                    num = 0;
+                    index = 0;
                     foreach (TELLEZALine hstline in dataManipulation.TELLEZALines)
                     {
-                        num++;
-                        bool flag2 = !this.RefreshProgress(progressBar, "开始创建实线族类型" + num.ToString(), false);
-                        if (flag2)
+                        index++;
+                        if (!this.RefreshProgress(progressBar, "开始创建实线族类型" + index.ToString(), false))
                         {
                             throw new Exception("操作取消！");
                         }
@@ -169,15 +152,13 @@ namespace WelviVio.HVAC
                     }
                 }
 
-                bool flag3 = dataManipulation.TELLEZAArcs != null && dataManipulation.TELLEZAArcs.Count > 0;
-                if (flag3)
+                if (dataManipulation.TELLEZAArcs != null && dataManipulation.TELLEZAArcs.Count > 0)
                 {
-                    num = 0;
+                    index = 0;
                     foreach (TELLEZAArc hstarc in dataManipulation.TELLEZAArcs)
                     {
-                        num++;
-                        bool flag4 = !this.RefreshProgress(progressBar, "开始创建弧线族类型" + num.ToString(), false);
-                        if (flag4)
+                        index++;
+                        if (!this.RefreshProgress(progressBar, "开始创建弧线族类型" + index.ToString(), false))
                         {
                             throw new Exception("操作取消！");
                         }
@@ -186,37 +167,32 @@ namespace WelviVio.HVAC
                     }
                 }
 
-                bool flag5 = dataManipulation.TELLEZATexts != null && dataManipulation.TELLEZATexts.Count > 0;
-                if (flag5)
+                if (dataManipulation.TELLEZATexts != null && dataManipulation.TELLEZATexts.Count > 0)
                 {
-                    num = 0;
+                    index = 0;
                     foreach (TELLEZAText hsttext in dataManipulation.TELLEZATexts)
                     {
-                        num++;
-                        bool flag6 = !this.RefreshProgress(progressBar, "开始创建文本类型" + num.ToString(), false);
-                        if (flag6)
+                        index++;
+                        if (!this.RefreshProgress(progressBar, "开始创建文本类型" + index.ToString(), false))
                         {
                             throw new Exception("操作取消！");
                         }
 
-                        bool flag7 = !string.IsNullOrEmpty(hsttext.TextValue);
-                        if (flag7)
+                        if (!string.IsNullOrEmpty(hsttext.TextValue))
                         {
                             string text = (hsttext.TextHeight / 10.0).ToString("0.00") + "@" + this.ConvertTellezaColorToTellezaStr(hsttext.TextColor);
-                            TextNoteType textNoteType = this.GetTextNoteType(this.m_CurDoc, hsttext.TextHeight / 10.0, hsttext.TextColor, text);
+                            this.GetTextNoteType(this.m_CurDoc, hsttext.TextHeight / 10.0, hsttext.TextColor, text);
                         }
                     }
                 }
 
-                bool flag8 = dataManipulation.TELLEZAEllipses != null && dataManipulation.TELLEZAEllipses.Count > 0;
-                if (flag8)
+                if (dataManipulation.TELLEZAEllipses != null && dataManipulation.TELLEZAEllipses.Count > 0)
                 {
-                    num = 0;
+                    index = 0;
                     foreach (TELLEZAEllipses hstellipses in dataManipulation.TELLEZAEllipses)
                     {
-                        num++;
-                        bool flag9 = !this.RefreshProgress(progressBar, "创建填充类型" + num.ToString(), false);
-                        if (flag9)
+                        index++;
+                        if (!this.RefreshProgress(progressBar, "创建填充类型" + index.ToString(), false))
                         {
                             throw new Exception("操作取消！");
                         }
@@ -226,15 +202,13 @@ namespace WelviVio.HVAC
                     }
                 }
 
-                bool flag10 = dataManipulation.TELLEZAPolyLines != null && dataManipulation.TELLEZAPolyLines.Count > 0;
-                if (flag10)
+                if (dataManipulation.TELLEZAPolyLines != null && dataManipulation.TELLEZAPolyLines.Count > 0)
                 {
-                    num = 0;
+                    index = 0;
                     foreach (TELLEZAPolyLine hstpolyLine in dataManipulation.TELLEZAPolyLines)
                     {
-                        num++;
-                        bool flag11 = !this.RefreshProgress(progressBar, "开始创建多段线样式类型" + num.ToString(), false);
-                        if (flag11)
+                        index++;
+                        if (!this.RefreshProgress(progressBar, "开始创建多段线样式类型" + index.ToString(), false))
                         {
                             throw new Exception("操作取消！");
                         }
@@ -245,9 +219,8 @@ namespace WelviVio.HVAC
 
                 transaction.Commit();
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                string s = ex.Message;
                 transaction.RollBack();
             }
         }
@@ -258,17 +231,15 @@ namespace WelviVio.HVAC
             try
             {
                 transaction.Start();
-                int num = 0;
+                int index = 0;
                 SubTransaction subTransaction = new SubTransaction(this.m_CurDoc);
-                bool flag = dataManipulation.TELLEZALines != null && dataManipulation.TELLEZALines.Count > 0;
-                if (flag)
+                if (dataManipulation.TELLEZALines != null && dataManipulation.TELLEZALines.Count > 0)
                 {
-                    num = 0;
+                    index = 0;
                     foreach (TELLEZALine hstline in dataManipulation.TELLEZALines)
                     {
-                        num++;
-                        bool flag2 = !this.RefreshProgress(progressBarForm, "开始绘制第" + num.ToString() + "段线", false);
-                        if (flag2)
+                        index++;
+                        if (!this.RefreshProgress(progressBarForm, "开始绘制第" + index.ToString() + "段线", false))
                         {
                             throw new Exception("操作取消！");
                         }
@@ -278,18 +249,16 @@ namespace WelviVio.HVAC
                             subTransaction.Start();
                             GraphicsStyle hstgraphicsStyle = this.GetTELLEZAGraphicsStyle(this.m_CurDoc, "TELLEZA-" + this.ConvertTellezaColorToTellezaStr(hstline.LineColor));
                             hstline.TranformVector = pickPoint;
-                            bool flag3 = hstline.StartPoint.DistanceTo(hstline.EndPoint) > 0.03280839895013123;
-                            if (flag3)
+                            if (hstline.StartPoint.DistanceTo(hstline.EndPoint) > 0.03280839895013123)
                             {
-                                ((CurveElement)RevitDocumentExtension.CreateDetailLine(this.m_CurDoc, this.m_CurDoc.ActiveView, hstline.StartPoint, hstline.EndPoint)).LineStyle = hstgraphicsStyle;
+                                RevitDocumentExtension.CreateDetailLine(this.m_CurDoc, this.m_CurDoc.ActiveView, hstline.StartPoint, hstline.EndPoint).LineStyle = hstgraphicsStyle;
                             }
 
                             subTransaction.Commit();
                             System.Windows.Forms.Application.DoEvents();
                         }
-                        catch (Exception ex)
+                        catch (Exception)
                         {
-                            string s2 = ex.Message;
                             if (subTransaction.HasStarted())
                             {
                                 subTransaction.RollBack();
@@ -298,15 +267,13 @@ namespace WelviVio.HVAC
                     }
                 }
 
-                bool flag4 = dataManipulation.TELLEZAArcs != null && dataManipulation.TELLEZAArcs.Count > 0;
-                if (flag4)
+                if (dataManipulation.TELLEZAArcs != null && dataManipulation.TELLEZAArcs.Count > 0)
                 {
-                    num = 0;
+                    index = 0;
                     foreach (TELLEZAArc hstarc in dataManipulation.TELLEZAArcs)
                     {
-                        num++;
-                        bool flag5 = !this.RefreshProgress(progressBarForm, "开始绘制第" + num.ToString() + "段弧", false);
-                        if (flag5)
+                        index++;
+                        if (!this.RefreshProgress(progressBarForm, "开始绘制第" + index.ToString() + "段弧", false))
                         {
                             throw new Exception("操作取消！");
                         }
@@ -316,17 +283,16 @@ namespace WelviVio.HVAC
                             subTransaction.Start();
                             GraphicsStyle graphicsStyle = this.GetTELLEZAGraphicsStyle(this.m_CurDoc, "TELLEZA-" + this.ConvertTellezaColorToTellezaStr(hstarc.ArcColor));
                             hstarc.TranformVector = pickPoint;
-                            double num2 = hstarc.CenterPoint.DistanceTo(hstarc.StartPoint);
-                            Autodesk.Revit.DB.Arc arc = RevitDocumentExtension.CreatHYArc(this.m_CurDoc, hstarc.CenterPoint, num2, 0.0, 1.5707963267948966, XYZ.BasisX, XYZ.BasisY);
-                            ((CurveElement)RevitDocumentExtension.CreatHYDetailCurve(this.m_CurDoc, arc)).LineStyle = graphicsStyle;
-                            arc = RevitDocumentExtension.CreatHYArc(this.m_CurDoc, hstarc.CenterPoint, num2, 4.71238898038469, 6.283185307179586, XYZ.BasisX, XYZ.BasisY);
-                            ((CurveElement)RevitDocumentExtension.CreatHYDetailCurve(this.m_CurDoc, arc)).LineStyle = graphicsStyle;
+                            double radius = hstarc.CenterPoint.DistanceTo(hstarc.StartPoint);
+                            Autodesk.Revit.DB.Arc arc = RevitDocumentExtension.CreatHYArc(this.m_CurDoc, hstarc.CenterPoint, radius, 0.0, Math.PI / 2, XYZ.BasisX, XYZ.BasisY);
+                            RevitDocumentExtension.CreatHYDetailCurve(this.m_CurDoc, arc).LineStyle = graphicsStyle;
+                            arc = RevitDocumentExtension.CreatHYArc(this.m_CurDoc, hstarc.CenterPoint, radius, 3 * Math.PI / 2, 2 * Math.PI, XYZ.BasisX, XYZ.BasisY);
+                            RevitDocumentExtension.CreatHYDetailCurve(this.m_CurDoc, arc).LineStyle = graphicsStyle;
                             subTransaction.Commit();
                             System.Windows.Forms.Application.DoEvents();
                         }
-                        catch (Exception ex2)
+                        catch (Exception)
                         {
-                            string s3 = ex2.Message;
                             if (subTransaction.HasStarted())
                             {
                                 subTransaction.RollBack();
@@ -335,21 +301,18 @@ namespace WelviVio.HVAC
                     }
                 }
 
-                bool flag6 = dataManipulation.TELLEZATexts != null && dataManipulation.TELLEZATexts.Count > 0;
-                if (flag6)
+                if (dataManipulation.TELLEZATexts != null && dataManipulation.TELLEZATexts.Count > 0)
                 {
-                    num = 0;
+                    index = 0;
                     foreach (TELLEZAText hsttext in dataManipulation.TELLEZATexts)
                     {
-                        num++;
-                        bool flag7 = !this.RefreshProgress(progressBarForm, "开始绘制第" + num.ToString() + "文本", false);
-                        if (flag7)
+                        index++;
+                        if (!this.RefreshProgress(progressBarForm, "开始绘制第" + index.ToString() + "文本", false))
                         {
                             throw new Exception("操作取消！");
                         }
 
-                        bool flag8 = !string.IsNullOrEmpty(hsttext.TextValue);
-                        if (flag8)
+                        if (!string.IsNullOrEmpty(hsttext.TextValue))
                         {
                             try
                             {
@@ -364,9 +327,8 @@ namespace WelviVio.HVAC
                                 subTransaction.Commit();
                                 System.Windows.Forms.Application.DoEvents();
                             }
-                            catch (Exception ex3)
+                            catch (Exception)
                             {
-                                string s4 = ex3.Message;
                                 if (subTransaction.HasStarted())
                                 {
                                     subTransaction.RollBack();
@@ -376,15 +338,13 @@ namespace WelviVio.HVAC
                     }
                 }
 
-                bool flag9 = dataManipulation.TELLEZAEllipses != null && dataManipulation.TELLEZAEllipses.Count > 0;
-                if (flag9)
+                if (dataManipulation.TELLEZAEllipses != null && dataManipulation.TELLEZAEllipses.Count > 0)
                 {
-                    num = 0;
+                    index = 0;
                     foreach (TELLEZAEllipses hstellipses in dataManipulation.TELLEZAEllipses)
                     {
-                        num++;
-                        bool flag10 = !this.RefreshProgress(progressBarForm, "开始绘制填充" + num.ToString(), false);
-                        if (flag10)
+                        index++;
+                        if (!this.RefreshProgress(progressBarForm, "开始绘制填充" + index.ToString(), false))
                         {
                             throw new Exception("操作取消！");
                         }
@@ -393,18 +353,17 @@ namespace WelviVio.HVAC
                         {
                             subTransaction.Start();
                             hstellipses.TranformVector = pickPoint;
-                            List<Autodesk.Revit.DB.Arc> list = new List<Autodesk.Revit.DB.Arc>();
-                            Autodesk.Revit.DB.Arc arc2 = RevitDocumentExtension.CreatHYArc(this.m_CurDoc, hstellipses.CenterPoint, hstellipses.EllipsesWidth, 0.0, 3.141592653589793, XYZ.BasisX, XYZ.BasisY);
-                            list.Add(arc2);
-                            arc2 = RevitDocumentExtension.CreatHYArc(this.m_CurDoc, hstellipses.CenterPoint, hstellipses.EllipsesWidth, 0.0, 3.141592653589793, -1.0 * XYZ.BasisX, -1.0 * XYZ.BasisY);
-                            list.Add(arc2);
-                            this.CreatRoundFilledRegion(this.m_CurDoc, list, hstellipses.EllipsesColor);
+                            List<Autodesk.Revit.DB.Arc> arcs = new List<Autodesk.Revit.DB.Arc>();
+                            Autodesk.Revit.DB.Arc arc = RevitDocumentExtension.CreatHYArc(this.m_CurDoc, hstellipses.CenterPoint, hstellipses.EllipsesWidth, 0.0, Math.PI, XYZ.BasisX, XYZ.BasisY);
+                            arcs.Add(arc);
+                            arc = RevitDocumentExtension.CreatHYArc(this.m_CurDoc, hstellipses.CenterPoint, hstellipses.EllipsesWidth, 0.0, Math.PI, -1.0 * XYZ.BasisX, -1.0 * XYZ.BasisY);
+                            arcs.Add(arc);
+                            this.CreatRoundFilledRegion(this.m_CurDoc, arcs, hstellipses.EllipsesColor);
                             subTransaction.Commit();
                             System.Windows.Forms.Application.DoEvents();
                         }
-                        catch (Exception ex4)
+                        catch (Exception)
                         {
-                            string s5 = ex4.Message;
                             if (subTransaction.HasStarted())
                             {
                                 subTransaction.RollBack();
@@ -413,15 +372,13 @@ namespace WelviVio.HVAC
                     }
                 }
 
-                bool flag11 = dataManipulation.TELLEZAPolyLines != null && dataManipulation.TELLEZAPolyLines.Count > 0;
-                if (flag11)
+                if (dataManipulation.TELLEZAPolyLines != null && dataManipulation.TELLEZAPolyLines.Count > 0)
                 {
-                    num = 0;
+                    index = 0;
                     foreach (TELLEZAPolyLine hstpolyLine in dataManipulation.TELLEZAPolyLines)
                     {
-                        num++;
-                        bool flag12 = !this.RefreshProgress(progressBarForm, "开始绘制第" + num.ToString() + "段多段线", false);
-                        if (flag12)
+                        index++;
+                        if (!this.RefreshProgress(progressBarForm, "开始绘制第" + index.ToString() + "段多段线", false))
                         {
                             throw new Exception("操作取消！");
                         }
@@ -429,45 +386,42 @@ namespace WelviVio.HVAC
                         try
                         {
                             subTransaction.Start();
-                            GraphicsStyle hstgraphicsStyle2 = this.GetTELLEZAGraphicsStyle(this.m_CurDoc, "TELLEZA-" + this.ConvertTellezaColorToTellezaStr(hstpolyLine.PolyLineColor));
+                            GraphicsStyle hstgraphicsStyle = this.GetTELLEZAGraphicsStyle(this.m_CurDoc, "TELLEZA-" + this.ConvertTellezaColorToTellezaStr(hstpolyLine.PolyLineColor));
                             hstpolyLine.TranformVector = pickPoint;
-                            List<XYZ> list2 = new List<XYZ>();
+                            List<XYZ> points = new List<XYZ>();
                             foreach (TELLEZAPoint hstpoint in hstpolyLine.Points)
                             {
                                 hstpoint.TranformVector = pickPoint;
-                                list2.Add(hstpoint.StartPoint);
+                                points.Add(hstpoint.StartPoint);
                             }
 
-                            List<double> list3 = new List<double>();
-                            for (int i = 0; i < list2.Count; i++)
+                            List<double> weights = new List<double>();
+                            for (int i = 0; i < points.Count; i++)
                             {
-                                list3.Insert(i, 1.0);
+                                weights.Insert(i, 1.0);
                             }
 
-                            bool flag13 = list2.Count < 5;
-                            if (flag13)
+                            if (points.Count < 5)
                             {
-                                for (int j = 0; j < list2.Count - 1; j++)
+                                for (int j = 0; j < points.Count - 1; j++)
                                 {
-                                    bool flag14 = list2[j].DistanceTo(list2[j + 1]) > 0.03280839895013123;
-                                    if (flag14)
+                                    if (points[j].DistanceTo(points[j + 1]) > 0.03280839895013123)
                                     {
-                                        ((CurveElement)RevitDocumentExtension.CreateDetailLine(this.m_CurDoc, this.m_CurDoc.ActiveView, list2[j], list2[j + 1])).LineStyle = hstgraphicsStyle2;
+                                        RevitDocumentExtension.CreateDetailLine(this.m_CurDoc, this.m_CurDoc.ActiveView, points[j], points[j + 1]).LineStyle = hstgraphicsStyle;
                                     }
                                 }
                             }
                             else
                             {
-                                Autodesk.Revit.DB.Curve curve = WelviVio.Revit.HYRevitTools.CreateNurbSpline(list2, list3);
-                                ((CurveElement)RevitDocumentExtension.CreatHYDetailCurve(this.m_CurDoc, curve)).LineStyle = hstgraphicsStyle2;
+                                Autodesk.Revit.DB.Curve curve = WelviVio.Revit.HYRevitTools.CreateNurbSpline(points, weights);
+                                RevitDocumentExtension.CreatHYDetailCurve(this.m_CurDoc, curve).LineStyle = hstgraphicsStyle;
                             }
 
                             subTransaction.Commit();
                             System.Windows.Forms.Application.DoEvents();
                         }
-                        catch (Exception ex5)
+                        catch (Exception)
                         {
-                            string s6 = ex5.Message;
                             if (subTransaction.HasStarted())
                             {
                                 subTransaction.RollBack();
@@ -478,9 +432,8 @@ namespace WelviVio.HVAC
 
                 transaction.Commit();
             }
-            catch (Exception ex6)
+            catch (Exception)
             {
-                string s7 = ex6.Message;
                 transaction.RollBack();
             }
         }
@@ -501,32 +454,28 @@ namespace WelviVio.HVAC
             Category category = document.Settings.Categories[BuiltInCategory.OST_Lines];
             SubTransaction subTransaction = new SubTransaction(document);
             subTransaction.Start();
-            bool flag = !category.SubCategories.Contains(categoryName);
-            if (flag)
+            if (!category.SubCategories.Contains(categoryName))
             {
                 document.Settings.Categories.NewSubcategory(category, categoryName).LineColor = new Autodesk.Revit.DB.Color(clr.R, clr.G, clr.B);
             }
 
             document.Regenerate();
             FilteredElementCollector filteredElementCollector = new FilteredElementCollector(document);
-            ((FilteredElementCollector)filteredElementCollector).OfClass(typeof(GraphicsStyle));
-            GraphicsStyle graphicsStyle = Enumerable.First<Autodesk.Revit.DB.Element>((IEnumerable<Autodesk.Revit.DB.Element>)filteredElementCollector, (Func<Autodesk.Revit.DB.Element, bool>)((Autodesk.Revit.DB.Element e) => (e as GraphicsStyle).GraphicsStyleCategory.Name == categoryName)) as GraphicsStyle;
-            Category category2 = null;
-            foreach (object obj in category.SubCategories)
+            filteredElementCollector.OfClass(typeof(GraphicsStyle));
+            GraphicsStyle graphicsStyle = Enumerable.First<Autodesk.Revit.DB.Element>(filteredElementCollector, (Autodesk.Revit.DB.Element e) => (e as GraphicsStyle).GraphicsStyleCategory.Name == categoryName) as GraphicsStyle;
+            Category subCategory = null;
+            foreach (Category lineSubCategory in category.SubCategories)
             {
-                Category category3 = (Category)obj;
-                bool flag2 = category3.Name.Equals(categoryName);
-                if (flag2)
+                if (lineSubCategory.Name.Equals(categoryName))
                 {
-                    category2 = category3;
+                    subCategory = lineSubCategory;
                     break;
                 }
             }
 
-            bool flag3 = category2 != null;
-            if (flag3)
+            if (subCategory != null)
             {
-                category2.SetLineWeight(3, graphicsStyle.GraphicsStyleType);
+                subCategory.SetLineWeight(3, graphicsStyle.GraphicsStyleType);
             }
 
             subTransaction.Commit();
@@ -536,15 +485,14 @@ namespace WelviVio.HVAC
         private GraphicsStyle GetTELLEZAGraphicsStyle(Document document, string styleName)
         {
             FilteredElementCollector filteredElementCollector = new FilteredElementCollector(document);
-            ((FilteredElementCollector)filteredElementCollector).OfClass(typeof(GraphicsStyle));
-            return Enumerable.First<Autodesk.Revit.DB.Element>((IEnumerable<Autodesk.Revit.DB.Element>)filteredElementCollector, (Func<Autodesk.Revit.DB.Element, bool>)((Autodesk.Revit.DB.Element e) => (e as GraphicsStyle).GraphicsStyleCategory.Name == styleName)) as GraphicsStyle;
+            filteredElementCollector.OfClass(typeof(GraphicsStyle));
+            return Enumerable.First<Autodesk.Revit.DB.Element>(filteredElementCollector, (Autodesk.Revit.DB.Element e) => (e as GraphicsStyle).GraphicsStyleCategory.Name == styleName) as GraphicsStyle;
         }
 
         private void RotateTextNote(TextNote textnote, Document doc, double rotateAngle)
         {
             XYZ coord = textnote.Coord;
-            bool flag = Math.Abs(rotateAngle) > 0.1;
-            if (flag)
+            if (Math.Abs(rotateAngle) > 0.1)
             {
                 HYLine oLine = new HYLine(coord, coord.Add(XYZ.BasisZ));
                 ElementTransformUtils.RotateElement(doc, textnote.Id, oLine.Line, rotateAngle);
@@ -553,51 +501,44 @@ namespace WelviVio.HVAC
 
         public TextNoteType GetTextNoteType(Document document, double textHeight, System.Drawing.Color color, string fontName)
         {
-            string text = fontName;
             TextNoteType textNoteType = null;
             FilteredElementCollector filteredElementCollector = new FilteredElementCollector(document);
             filteredElementCollector.OfClass(typeof(TextNoteType));
             FilteredElementIterator elementIterator = filteredElementCollector.GetElementIterator();
             elementIterator.Reset();
-            TextNoteType textNoteType2 = null;
+            TextNoteType baseTextNoteType = null;
             while (elementIterator.MoveNext())
             {
-                object obj = elementIterator.Current;
-                TextNoteType textNoteType3 = obj as TextNoteType;
-                bool flag = textNoteType3 == null;
-                if (!flag)
+                TextNoteType currentTextNoteType = elementIterator.Current as TextNoteType;
+                if (currentTextNoteType != null)
                 {
-                    textNoteType2 = textNoteType3;
-                    bool flag2 = textNoteType3.Name == text;
-                    if (flag2)
+                    baseTextNoteType = currentTextNoteType;
+                    if (currentTextNoteType.Name == fontName)
                     {
-                        textNoteType = textNoteType3;
+                        textNoteType = currentTextNoteType;
                         break;
                     }
                 }
             }
 
-            bool flag3 = textNoteType == null && textNoteType2 != null;
-            if (flag3)
+            if (textNoteType == null && baseTextNoteType != null)
             {
-                textNoteType = textNoteType2.Duplicate(text) as TextNoteType;
+                textNoteType = baseTextNoteType.Duplicate(fontName) as TextNoteType;
             }
 
-            bool flag4 = textNoteType == null;
             TextNoteType result;
-            if (flag4)
+            if (textNoteType == null)
             {
                 result = null;
             }
             else
             {
-                ((Autodesk.Revit.DB.Element)textNoteType).get_Parameter(BuiltInParameter.TEXT_SIZE).Set(textHeight / 304.8);
-                int num = this.GetColorRef(color);
-                ((Autodesk.Revit.DB.Element)textNoteType).get_Parameter(BuiltInParameter.LINE_COLOR).Set(num);
-                ((Autodesk.Revit.DB.Element)textNoteType).get_Parameter(BuiltInParameter.TEXT_BACKGROUND).Set(0);
-                ((Autodesk.Revit.DB.Element)textNoteType).get_Parameter(BuiltInParameter.TEXT_TAB_SIZE).Set(1);
-                ((Autodesk.Revit.DB.Element)textNoteType).get_Parameter(BuiltInParameter.TEXT_WIDTH_SCALE).Set(0.75);
-                ((Autodesk.Revit.DB.Element)textNoteType).get_Parameter(BuiltInParameter.TEXT_FONT).Set(fontName);
+                textNoteType.get_Parameter(BuiltInParameter.TEXT_SIZE).Set(textHeight / 304.8);
+                textNoteType.get_Parameter(BuiltInParameter.LINE_COLOR).Set(this.GetColorRef(color));
+                textNoteType.get_Parameter(BuiltInParameter.TEXT_BACKGROUND).Set(0);
+                textNoteType.get_Parameter(BuiltInParameter.TEXT_TAB_SIZE).Set(1);
+                textNoteType.get_Parameter(BuiltInParameter.TEXT_WIDTH_SCALE).Set(0.75);
+                textNoteType.get_Parameter(BuiltInParameter.TEXT_FONT).Set(fontName);
                 result = textNoteType;
             }
 
@@ -606,8 +547,7 @@ namespace WelviVio.HVAC
 
         private int GetColorRef(System.Drawing.Color color)
         {
-            int num = (int)color.G << 8 | (int)color.R;
-            return (int)color.B << 16 | (int)((ushort)num);
+            return color.B << 16 | color.G << 8 | color.R;
         }
 
         public FilledRegion CreatRoundFilledRegion(Document doc, List<Autodesk.Revit.DB.Arc> listArc, System.Drawing.Color color)
@@ -615,10 +555,9 @@ namespace WelviVio.HVAC
             FilledRegion result = null;
             try
             {
-                CurveLoop curveLoop = CurveLoop.Create(Enumerable.ToList<Autodesk.Revit.DB.Curve>((IEnumerable<Autodesk.Revit.DB.Curve>)listArc));
+                CurveLoop curveLoop = CurveLoop.Create(Enumerable.ToList<Autodesk.Revit.DB.Curve>(listArc));
                 List<CurveLoop> list = new List<CurveLoop>();
                 list.Add(curveLoop);
-                Autodesk.Revit.DB.Color color2 = new Autodesk.Revit.DB.Color(color.R, color.G, color.B);
                 FilledRegionType filledRegionType = this.GetFilledRegionType(doc, "TELLEZA-" + this.ConvertTellezaColorToTellezaStr(color));
                 result = FilledRegion.Create(doc, filledRegionType.Id, doc.ActiveView.Id, list);
             }
@@ -631,47 +570,41 @@ namespace WelviVio.HVAC
 
         public FilledRegionType CreateFilledRegionType(Document doc, Autodesk.Revit.DB.Color clr, string strName = "NULL")
         {
-            bool flag = strName == "NULL";
-            if (flag)
+            if (strName == "NULL")
             {
                 strName = "LY_Solid_FilledRegionType";
             }
 
             IList<Autodesk.Revit.DB.Element> list = new FilteredElementCollector(doc).OfClass(typeof(FilledRegionType)).ToElements();
-            IEnumerable<FilledRegionType> files = Enumerable.Where<FilledRegionType>(Enumerable.Cast<FilledRegionType>(list), (FilledRegionType e) => ((Autodesk.Revit.DB.Element)e).Name.Equals(strName));
-            bool flag2 = Enumerable.Count<FilledRegionType>(files) != 0;
+            IEnumerable<FilledRegionType> namedTypes = Enumerable.Where<FilledRegionType>(Enumerable.Cast<FilledRegionType>(list), (FilledRegionType e) => e.Name.Equals(strName));
             FilledRegionType result;
-            if (flag2)
+            if (Enumerable.Count<FilledRegionType>(namedTypes) != 0)
             {
-                result = Enumerable.First<FilledRegionType>(files);
+                result = Enumerable.First<FilledRegionType>(namedTypes);
             }
             else
             {
                 FillPatternElement solidFillPatternElement = DrawTELLEZA.GetSolidFillPatternElement(doc);
-                FilledRegionType filledRegionType = Enumerable.First<Autodesk.Revit.DB.Element>((IEnumerable<Autodesk.Revit.DB.Element>)list) as FilledRegionType;
-                FilledRegionType filledRegionType2 = ((Autodesk.Revit.DB.ElementType)filledRegionType).Duplicate(strName) as FilledRegionType;
-                bool flag3 = ((Autodesk.Revit.DB.Element)filledRegionType2).get_Parameter(BuiltInParameter.FILL_REGION_BACKGROUND) != null;
-                if (flag3)
+                FilledRegionType filledRegionType = Enumerable.First<Autodesk.Revit.DB.Element>(list) as FilledRegionType;
+                FilledRegionType newFilledRegionType = filledRegionType.Duplicate(strName) as FilledRegionType;
+                if (newFilledRegionType.get_Parameter(BuiltInParameter.FILL_REGION_BACKGROUND) != null)
                 {
-                    ((Autodesk.Revit.DB.Element)filledRegionType2).get_Parameter(BuiltInParameter.FILL_REGION_BACKGROUND).Set(((Autodesk.Revit.DB.Element)solidFillPatternElement).Id);
+                    newFilledRegionType.get_Parameter(BuiltInParameter.FILL_REGION_BACKGROUND).Set(solidFillPatternElement.Id);
                 }
 
-                bool flag4 = ((Autodesk.Revit.DB.Element)filledRegionType2).get_Parameter(BuiltInParameter.FILL_PATTERN_ELEM_NAME_PARAM) != null;
-                if (flag4)
+                if (newFilledRegionType.get_Parameter(BuiltInParameter.FILL_PATTERN_ELEM_NAME_PARAM) != null)
                 {
-                    ((Autodesk.Revit.DB.Element)filledRegionType2).get_Parameter(BuiltInParameter.FILL_PATTERN_ELEM_NAME_PARAM).Set(((Autodesk.Revit.DB.Element)solidFillPatternElement).Id);
+                    newFilledRegionType.get_Parameter(BuiltInParameter.FILL_PATTERN_ELEM_NAME_PARAM).Set(solidFillPatternElement.Id);
                 }
 
-                bool flag5 = ((Autodesk.Revit.DB.Element)filledRegionType2).get_Parameter(BuiltInParameter.FIGURE_OUTLINE_COLOR) != null;
-                if (flag5)
+                if (newFilledRegionType.get_Parameter(BuiltInParameter.FIGURE_OUTLINE_COLOR) != null)
                 {
-                    ((Autodesk.Revit.DB.Element)filledRegionType2).get_Parameter(BuiltInParameter.FIGURE_OUTLINE_COLOR).Set(((Autodesk.Revit.DB.Element)solidFillPatternElement).Id);
+                    newFilledRegionType.get_Parameter(BuiltInParameter.FIGURE_OUTLINE_COLOR).Set(solidFillPatternElement.Id);
                 }
 
-                int num = (int)clr.Red + (int)clr.Green * 256 + (int)clr.Blue * 256 * 256;
-                ((Autodesk.Revit.DB.Element)filledRegionType2).get_Parameter(BuiltInParameter.LINE_COLOR).Set(num);
-                ((Autodesk.Revit.DB.Element)filledRegionType2).get_Parameter(BuiltInParameter.IS_MASKING_REGION).Set(1);
-                result = filledRegionType2;
+                newFilledRegionType.get_Parameter(BuiltInParameter.LINE_COLOR).Set(clr.Red + clr.Green * 256 + clr.Blue * 256 * 256);
+                newFilledRegionType.get_Parameter(BuiltInParameter.IS_MASKING_REGION).Set(1);
+                result = newFilledRegionType;
             }
 
             return result;
@@ -679,19 +612,17 @@ namespace WelviVio.HVAC
 
         public FilledRegionType GetFilledRegionType(Document doc, string strName = "NULL")
         {
-            bool flag = strName == "NULL";
-            if (flag)
+            if (strName == "NULL")
             {
                 strName = "LY_Solid_FilledRegionType";
             }
 
             IList<Autodesk.Revit.DB.Element> elements = new FilteredElementCollector(doc).OfClass(typeof(FilledRegionType)).ToElements();
-            IEnumerable<FilledRegionType> files = Enumerable.Where<FilledRegionType>(Enumerable.Cast<FilledRegionType>(elements), (FilledRegionType e) => ((Autodesk.Revit.DB.Element)e).Name.Equals(strName));
-            bool flag2 = Enumerable.Count<FilledRegionType>(files) != 0;
+            IEnumerable<FilledRegionType> namedTypes = Enumerable.Where<FilledRegionType>(Enumerable.Cast<FilledRegionType>(elements), (FilledRegionType e) => e.Name.Equals(strName));
             FilledRegionType result;
-            if (flag2)
+            if (Enumerable.Count<FilledRegionType>(namedTypes) != 0)
             {
-                result = Enumerable.First<FilledRegionType>(files);
+                result = Enumerable.First<FilledRegionType>(namedTypes);
             }
             else
             {
@@ -705,29 +636,23 @@ namespace WelviVio.HVAC
         {
             FillPatternElement result = null;
             IList<Autodesk.Revit.DB.Element> list = new FilteredElementCollector(doc).OfClass(typeof(FillPatternElement)).ToElements();
-            List<FillPatternElement> list2 = new List<FillPatternElement>();
-            using (List<string>.Enumerator enumerator = listPatternName.GetEnumerator())
+            List<FillPatternElement> namedPatterns = new List<FillPatternElement>();
+            foreach (string pattern in listPatternName)
             {
-                while (enumerator.MoveNext())
+                IEnumerable<FillPatternElement> matches = Enumerable.Where<FillPatternElement>(Enumerable.Cast<FillPatternElement>(list), (FillPatternElement e) => e.Name.Contains(pattern));
+                if (matches != null && Enumerable.Count<FillPatternElement>(matches) > 0)
                 {
-                    string pattern = enumerator.Current;
-                    IEnumerable<FillPatternElement> ij = Enumerable.Where<FillPatternElement>(Enumerable.Cast<FillPatternElement>(list), (FillPatternElement e) => ((Autodesk.Revit.DB.Element)e).Name.Contains(pattern));
-                    bool flag = ij != null && Enumerable.Count<FillPatternElement>(ij) > 0;
-                    if (flag)
-                    {
-                        list2.AddRange(Enumerable.ToList<FillPatternElement>(ij));
-                    }
+                    namedPatterns.AddRange(Enumerable.ToList<FillPatternElement>(matches));
                 }
             }
 
-            bool flag2 = list2.Count > 0;
-            if (flag2)
+            if (namedPatterns.Count > 0)
             {
-                result = Enumerable.First<FillPatternElement>(list2);
+                result = Enumerable.First<FillPatternElement>(namedPatterns);
             }
             else
             {
-                result = (Enumerable.First<Autodesk.Revit.DB.Element>((IEnumerable<Autodesk.Revit.DB.Element>)list) as FillPatternElement);
+                result = Enumerable.First<Autodesk.Revit.DB.Element>(list) as FillPatternElement;
             }
 
             return result;
