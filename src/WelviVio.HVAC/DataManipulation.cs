@@ -81,14 +81,14 @@ namespace WelviVio.HVAC
             foreach (XmlNode item in e.ChildNodes)
             {
                 XmlElement childElement = item as XmlElement;
-                string attribute = childElement.GetAttribute(StringTable.Get(1162));
-                string attribute2 = childElement.GetAttribute(StringTable.Get(1188));
-                string attribute3 = childElement.GetAttribute(StringTable.Get(1214));
-                string attribute4 = childElement.GetAttribute(StringTable.Get(1230));
-                string attribute5 = childElement.GetAttribute(StringTable.Get(1244));
-                string attribute6 = childElement.GetAttribute(StringTable.Get(1258));
-                TELLEZAText telleZaText = new TELLEZAText(attribute, attribute2, attribute3, attribute4, attribute5, attribute6);
-                TELLEZATexts.Add(telleZaText);
+                string startPointX = childElement.GetAttribute(StringTable.Get(1162));
+                string startPointY = childElement.GetAttribute(StringTable.Get(1188));
+                string height = childElement.GetAttribute(StringTable.Get(1214));
+                string angle = childElement.GetAttribute(StringTable.Get(1230));
+                string color = childElement.GetAttribute(StringTable.Get(1244));
+                string textValue = childElement.GetAttribute(StringTable.Get(1258));
+                TELLEZAText tellezaText = new TELLEZAText(startPointX, startPointY, height, angle, color, textValue);
+                TELLEZATexts.Add(tellezaText);
             }
         }
         private void GetChildLineInfo(XmlNode e)
@@ -96,13 +96,13 @@ namespace WelviVio.HVAC
             foreach (XmlNode item in e.ChildNodes)
             {
                 XmlElement childElement = item as XmlElement;
-                string attribute = childElement.GetAttribute(StringTable.Get(1162));
-                string attribute2 = childElement.GetAttribute(StringTable.Get(1188));
-                string attribute3 = childElement.GetAttribute(StringTable.Get(1270));
-                string attribute4 = childElement.GetAttribute(StringTable.Get(1292));
-                string attribute5 = childElement.GetAttribute(StringTable.Get(1244));
-                TELLEZALine telleZaLine = new TELLEZALine(attribute, attribute2, attribute3, attribute4, attribute5);
-                TELLEZALines.Add(telleZaLine);
+                string startPointX = childElement.GetAttribute(StringTable.Get(1162));
+                string startPointY = childElement.GetAttribute(StringTable.Get(1188));
+                string endPointX = childElement.GetAttribute(StringTable.Get(1270));
+                string endPointY = childElement.GetAttribute(StringTable.Get(1292));
+                string color = childElement.GetAttribute(StringTable.Get(1244));
+                TELLEZALine tellezaLine = new TELLEZALine(startPointX, startPointY, endPointX, endPointY, color);
+                TELLEZALines.Add(tellezaLine);
             }
         }
         private void GetChildArcInfo(XmlNode e)
@@ -110,15 +110,15 @@ namespace WelviVio.HVAC
             foreach (XmlNode item in e.ChildNodes)
             {
                 XmlElement childElement = item as XmlElement;
-                string attribute = childElement.GetAttribute(StringTable.Get(1314));
-                string attribute2 = childElement.GetAttribute(StringTable.Get(1342));
-                string attribute3 = childElement.GetAttribute(StringTable.Get(1162));
-                string attribute4 = childElement.GetAttribute(StringTable.Get(1188));
-                string attribute5 = childElement.GetAttribute(StringTable.Get(1270));
-                string attribute6 = childElement.GetAttribute(StringTable.Get(1292));
-                string attribute7 = childElement.GetAttribute(StringTable.Get(1244));
-                TELLEZAArc telleZaArc = new TELLEZAArc(attribute, attribute2, attribute3, attribute4, attribute5, attribute6, attribute7);
-                TELLEZAArcs.Add(telleZaArc);
+                string centerPointX = childElement.GetAttribute(StringTable.Get(1314));
+                string centerPointY = childElement.GetAttribute(StringTable.Get(1342));
+                string startPointX = childElement.GetAttribute(StringTable.Get(1162));
+                string startPointY = childElement.GetAttribute(StringTable.Get(1188));
+                string endPointX = childElement.GetAttribute(StringTable.Get(1270));
+                string endPointY = childElement.GetAttribute(StringTable.Get(1292));
+                string color = childElement.GetAttribute(StringTable.Get(1244));
+                TELLEZAArc tellezaArc = new TELLEZAArc(centerPointX, centerPointY, startPointX, startPointY, endPointX, endPointY, color);
+                TELLEZAArcs.Add(tellezaArc);
             }
         }
         private void GetChildPolyLineInfo(XmlNode e)
@@ -126,21 +126,21 @@ namespace WelviVio.HVAC
             foreach (XmlNode item in e.ChildNodes)
             {
                 XmlElement childElement = item as XmlElement;
-                TELLEZAPolyLine telleZaPolyLine = new TELLEZAPolyLine(childElement.GetAttribute(StringTable.Get(1244)));
-                List<TELLEZAPoint> list = new List<TELLEZAPoint>();
+                TELLEZAPolyLine tellezaPolyLine = new TELLEZAPolyLine(childElement.GetAttribute(StringTable.Get(1244)));
+                List<TELLEZAPoint> points = new List<TELLEZAPoint>();
                 foreach (XmlNode childNode in childElement.ChildNodes)
                 {
-                    foreach (XmlNode childNode2 in childNode.ChildNodes)
+                    foreach (XmlNode pointNode in childNode.ChildNodes)
                     {
-                        XmlElement xmlElement = (childNode2 as XmlNode) as XmlElement;
-                        string attribute = xmlElement.GetAttribute(StringTable.Get(1370));
-                        string attribute2 = xmlElement.GetAttribute(StringTable.Get(1386));
-                        TELLEZAPoint item2 = new TELLEZAPoint(attribute, attribute2);
-                        list.Add(item2);
+                        XmlElement xmlElement = pointNode as XmlElement;
+                        string x = xmlElement.GetAttribute(StringTable.Get(1370));
+                        string y = xmlElement.GetAttribute(StringTable.Get(1386));
+                        TELLEZAPoint point = new TELLEZAPoint(x, y);
+                        points.Add(point);
                     }
                 }
-                telleZaPolyLine.Points = list;
-                TELLEZAPolyLines.Add(telleZaPolyLine);
+                tellezaPolyLine.Points = points;
+                TELLEZAPolyLines.Add(tellezaPolyLine);
             }
         }
         private void GetChildEllipsesInfo(XmlNode e)
@@ -148,14 +148,14 @@ namespace WelviVio.HVAC
             foreach (XmlNode item in e.ChildNodes)
             {
                 XmlElement childElement = item as XmlElement;
-                string attribute = childElement.GetAttribute(StringTable.Get(1314));
-                string attribute2 = childElement.GetAttribute(StringTable.Get(1342));
-                string attribute3 = childElement.GetAttribute(StringTable.Get(1214));
-                string attribute4 = childElement.GetAttribute(StringTable.Get(1402));
-                string attribute5 = childElement.GetAttribute(StringTable.Get(1244));
-                string attribute6 = childElement.GetAttribute(StringTable.Get(1416));
-                TELLEZAEllipses item2 = new TELLEZAEllipses(attribute, attribute2, attribute4, attribute3, attribute5, attribute6);
-                TELLEZAEllipses.Add(item2);
+                string centerPointX = childElement.GetAttribute(StringTable.Get(1314));
+                string centerPointY = childElement.GetAttribute(StringTable.Get(1342));
+                string height = childElement.GetAttribute(StringTable.Get(1214));
+                string width = childElement.GetAttribute(StringTable.Get(1402));
+                string color = childElement.GetAttribute(StringTable.Get(1244));
+                string filled = childElement.GetAttribute(StringTable.Get(1416));
+                TELLEZAEllipses ellipses = new TELLEZAEllipses(centerPointX, centerPointY, width, height, color, filled);
+                TELLEZAEllipses.Add(ellipses);
             }
         }
     }
@@ -183,9 +183,8 @@ namespace WelviVio.HVAC
                 textColor = ColorManage.TransformColor(color);
                 this.textValue = textValue;
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                string message = ex.Message;
             }
         }
         public XYZ TranformVector
@@ -241,9 +240,8 @@ namespace WelviVio.HVAC
                 this.centerPointY = Convert.ToDouble(centerPointY) / 30.48;
                 arcColor = ColorManage.TransformColor(color);
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                string message = ex.Message;
             }
         }
         public XYZ TranformVector
@@ -316,9 +314,8 @@ namespace WelviVio.HVAC
                 this.endPointX = Convert.ToDouble(endPointX) / 30.48;
                 lineColor = ColorManage.TransformColor(color);
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                string message = ex.Message;
             }
         }
         public XYZ TranformVector
@@ -373,9 +370,8 @@ namespace WelviVio.HVAC
                 this.startPointX = Convert.ToDouble(startPointX) / 30.48;
                 this.startPointY = Convert.ToDouble(startPointY) / 30.48;
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                string message = ex.Message;
             }
         }
         public XYZ TranformVector
@@ -416,9 +412,8 @@ namespace WelviVio.HVAC
             {
                 polyLineColor = ColorManage.TransformColor(color);
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                string message = ex.Message;
             }
         }
         public XYZ TranformVector
@@ -468,9 +463,8 @@ namespace WelviVio.HVAC
                 ellipsesWidth = Convert.ToDouble(width) / 30.48 * 2.0;
                 ellipsesHeight = Convert.ToDouble(height) / 30.48 * 2.0;
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                string message = ex.Message;
             }
         }
         public XYZ TranformVector
