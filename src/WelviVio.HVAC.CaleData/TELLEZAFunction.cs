@@ -176,12 +176,12 @@ namespace WelviVio.HVAC.CaleData
                
                 while (dCurD < dMaxD)
                 {
-                    TELLEZACalUtility telleZaCalUtility =new TELLEZACalUtility(globlePress);
+                    TELLEZACalUtility tellezaCalUtility =new TELLEZACalUtility(globlePress);
                     GetH_OnLine(dA, dB, dC, dCurD, ref dHCur);
                     GetH_OnLine(dA, dB, dC, (dCurD + dStep), ref dHNext);
 
-                    telleZaCalUtility.Cal_H_DandRH(dCurD, dRH, out dHc1);
-                    telleZaCalUtility.Cal_H_DandRH((dCurD + dStep), dRH, out dHc2);
+                    tellezaCalUtility.Cal_H_DandRH(dCurD, dRH, out dHc1);
+                    tellezaCalUtility.Cal_H_DandRH((dCurD + dStep), dRH, out dHc2);
 
                     dB1 = dHCur - dHc1;
                     dB2 = dHNext - dHc2;
@@ -278,18 +278,18 @@ namespace WelviVio.HVAC.CaleData
             double dHsourceMin = 0, dHsourceMid = 0, dHsourceMax = 0;
             double dBmax = 0, dBmid = 0, dBmin = 0;
             int iter = 0;
-            TELLEZACalUtility telleZaCalUtility = new TELLEZACalUtility(globlePress);
+            TELLEZACalUtility tellezaCalUtility = new TELLEZACalUtility(globlePress);
             while (!TELLEZACalUtility.EQUAL(dMaxD, dMinD, TELLEZAPrecision.PRECISION5))
             {
                 GetH_OnLine(dA, dB, dC, dMinD, ref dMinH);
-                telleZaCalUtility.Cal_H_DandRH(dMinD, dRH, out dHsourceMin);
+                tellezaCalUtility.Cal_H_DandRH(dMinD, dRH, out dHsourceMin);
 
                 GetH_OnLine(dA, dB, dC, dMaxD, ref dMaxH);
-                telleZaCalUtility.Cal_H_DandRH(dMaxD, dRH, out dHsourceMax);
+                tellezaCalUtility.Cal_H_DandRH(dMaxD, dRH, out dHsourceMax);
 
                 dMid = (dMaxD + dMinD) / 2;
                 GetH_OnLine(dA, dB, dC, dMid, ref dMidH);
-                telleZaCalUtility.Cal_H_DandRH(dMid, dRH, out dHsourceMid);
+                tellezaCalUtility.Cal_H_DandRH(dMid, dRH, out dHsourceMid);
 
                 dBmin = dMinH - dHsourceMin;
                 dBmax = dMaxH - dHsourceMax;

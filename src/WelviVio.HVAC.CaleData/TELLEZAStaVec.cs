@@ -77,8 +77,8 @@ namespace WelviVio.HVAC.CaleData
 
         public TELLEZAStaVec Normal(double dTol = 1E-09)
         {
-            TELLEZAStaVec telleZaStaVec = new TELLEZAStaVec(m_stuDisPnt);
-            return telleZaStaVec.Normalize(dTol);
+            TELLEZAStaVec tellezaStaVec = new TELLEZAStaVec(m_stuDisPnt);
+            return tellezaStaVec.Normalize(dTol);
         }
 
         public double GetHdis()
@@ -188,10 +188,10 @@ namespace WelviVio.HVAC.CaleData
 
         public static TELLEZAStaVec MultiplyEqual(TELLEZAStaVec vecBase, double dScal)
         {
-            TELLEZAStaVec telleZaStaVec = vecBase;
-            telleZaStaVec.SetHdis(vecBase.GetHdis() * dScal);
-            telleZaStaVec.SetDdis(vecBase.GetDdis() * dScal);
-            return telleZaStaVec;
+            TELLEZAStaVec tellezaStaVec = vecBase;
+            tellezaStaVec.SetHdis(vecBase.GetHdis() * dScal);
+            tellezaStaVec.SetDdis(vecBase.GetDdis() * dScal);
+            return tellezaStaVec;
         }
 
         public static TELLEZAStaVec Divide(TELLEZAStaVec vecBase, double dScal)
@@ -201,10 +201,10 @@ namespace WelviVio.HVAC.CaleData
 
         public static TELLEZAStaVec DivideEqual(TELLEZAStaVec vecBase, double dScal)
         {
-            TELLEZAStaVec telleZaStaVec = vecBase;
-            telleZaStaVec.SetHdis(vecBase.GetHdis() / dScal);
-            telleZaStaVec.SetDdis(vecBase.GetDdis() / dScal);
-            return telleZaStaVec;
+            TELLEZAStaVec tellezaStaVec = vecBase;
+            tellezaStaVec.SetHdis(vecBase.GetHdis() / dScal);
+            tellezaStaVec.SetDdis(vecBase.GetDdis() / dScal);
+            return tellezaStaVec;
         }
 
         public static TELLEZAStaVec Minus(TELLEZAStaVec vecBase)

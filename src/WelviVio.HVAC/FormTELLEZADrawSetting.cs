@@ -27,9 +27,9 @@ namespace WelviVio.HVAC
             Dictionary<string, List<string>> choices = new TELLEZADrawSettingXML().GetSettingInfo() ?? new Dictionary<string, List<string>>();
             AddPage("绘制范围", m_setting.tellezaDrawRange, choices);
             AddPage("绘制样式", m_setting.tellezaDrawStyle, choices);
-            AddPage("状态点标注内容", m_setting.telleZaStatePointTagContent, choices);
-            AddPage("单位及精度", m_setting.telleZaUnitAccuracy, choices);
-            AddPage("缩写设置", m_setting.telleZaAbbreviationSet, choices);
+            AddPage("状态点标注内容", m_setting.tellezaStatePointTagContent, choices);
+            AddPage("单位及精度", m_setting.tellezaUnitAccuracy, choices);
+            AddPage("缩写设置", m_setting.tellezaAbbreviationSet, choices);
             AddPage("绘图数据", m_setting.TELLEZADrawData, choices);
             m_tabControl.SetBounds(8, 8, 444, 466);
             m_tabControl.SelectedIndex = Math.Min(Math.Max(m_setting.tabPage, 0), m_tabControl.TabCount - 1);
@@ -63,16 +63,16 @@ namespace WelviVio.HVAC
             TELLEZADrawStyle style = m_setting.tellezaDrawStyle;
             user.WriteTELLEZADrawStyleText(Texts(style.IsohygroscopicLineColor, style.SuchAsEnthalpyLineColor, style.IsothermColor,
                 style.IsoRelativeHumidityLineColor, style.HotWetThanLineColor, style.HydrographColor, style.StatePointColor, style.StatePointSize));
-            TELLEZAStatePointTagContent tag = m_setting.telleZaStatePointTagContent;
+            TELLEZAStatePointTagContent tag = m_setting.tellezaStatePointTagContent;
             user.WriteTELLEZAStatePointTagContentText(Texts(tag.DryBulbTemperature, tag.WetBulbTemperature, tag.DewPointTemperature, tag.Enthalpy,
                 tag.MoistureContent, tag.RelativeHumidity, tag.PartialPressureOfWaterVapor, tag.SpecificVolume, tag.SaturatedMoistureContent,
                 tag.SaturatedPartialPressureOfWaterVapor, tag.Density));
-            TELLEZAUnitAccuracy unit = m_setting.telleZaUnitAccuracy;
+            TELLEZAUnitAccuracy unit = m_setting.tellezaUnitAccuracy;
             user.WriteTELLEZAUnitAccuracyText(Texts(unit.EnthalpyUnit, unit.EnthalpyPrecision, unit.PressureUnit, unit.PressurePrecision,
                 unit.BlastCapacityUnit, unit.BlastCapacityPrecision, unit.CoolingAndHeatingLoadUnit, unit.CoolingAndHeatingLoadPrecision,
                 unit.HumidityLoadUnit, unit.HumidityLoadPrecision, unit.TemperatureUnit, unit.TemperaturePrecision,
                 unit.MoistureContentUnit, unit.MoistureContentPrecision, unit.DensityUnit, unit.DensityPrecision));
-            TELLEZAAbbreviationSet abbr = m_setting.telleZaAbbreviationSet;
+            TELLEZAAbbreviationSet abbr = m_setting.tellezaAbbreviationSet;
             user.WriteTELLEZAAbbreviationSetText(Texts(abbr.DryBulbTemperature, abbr.WetBulbTemperature, abbr.DewPointTemperature, abbr.Enthalpy,
                 abbr.MoistureContent, abbr.RelativeHumidity, abbr.PartialPressureOfWaterVapor, abbr.SpecificVolume, abbr.SaturatedMoistureContent,
                 abbr.SaturatedPartialPressureOfWaterVapor, abbr.Density));

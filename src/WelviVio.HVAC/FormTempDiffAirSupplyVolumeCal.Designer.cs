@@ -39,7 +39,7 @@ namespace WelviVio.HVAC
             this.cFresetLoadRType = new WelviVio.HVAC.PartitionLoad();
             this.hyGroupBoxBlackSide2 = new WelviVio.LIB.HYControls.HYGroupBoxBlackSide();
             this.tValue = new WelviVio.Controls.HYTextBox();
-            this.telleZaValue = new WelviVio.Controls.HYTextBox();
+            this.differenceValue = new WelviVio.Controls.HYTextBox();
             this.rTemperatureValue = new System.Windows.Forms.RadioButton();
             this.rDifferenceValue = new System.Windows.Forms.RadioButton();
             this.btnCalculate = new System.Windows.Forms.Button();
@@ -83,7 +83,7 @@ namespace WelviVio.HVAC
             // hyGroupBoxBlackSide2
             // 
             this.hyGroupBoxBlackSide2.Controls.Add(this.tValue);
-            this.hyGroupBoxBlackSide2.Controls.Add(this.telleZaValue);
+            this.hyGroupBoxBlackSide2.Controls.Add(this.differenceValue);
             this.hyGroupBoxBlackSide2.Controls.Add(this.rTemperatureValue);
             this.hyGroupBoxBlackSide2.Controls.Add(this.rDifferenceValue);
             this.hyGroupBoxBlackSide2.Location = new System.Drawing.Point(12, 136);
@@ -113,25 +113,25 @@ namespace WelviVio.HVAC
             this.tValue.Size = new System.Drawing.Size(164, 21);
             this.tValue.TabIndex = 3;
             // 
-            // telleZaValue
+            // differenceValue
             // 
-            this.telleZaValue.DecimalPlaces = -1;
-            this.telleZaValue.Efficacious = -1;
-            this.telleZaValue.ImeMode = System.Windows.Forms.ImeMode.NoControl;
-            this.telleZaValue.IsEmpty = true;
-            this.telleZaValue.IsInputMinus = true;
-            this.telleZaValue.IsInputPlus = false;
-            this.telleZaValue.IsInt = WelviVio.Controls.NumberType.Float;
-            this.telleZaValue.IsNumber = WelviVio.Controls.InputSelection.Yes;
-            this.telleZaValue.IsPositive = WelviVio.Controls.SymbolSelect.Positive;
-            this.telleZaValue.IsRecord = false;
-            this.telleZaValue.IsRemoveZero = false;
-            this.telleZaValue.Location = new System.Drawing.Point(129, 26);
-            this.telleZaValue.MostValue = new WelviVio.Controls.MostValue(0D, 0D);
-            this.telleZaValue.Name = "telleZaValue";
-            this.telleZaValue.Prefix = null;
-            this.telleZaValue.Size = new System.Drawing.Size(164, 21);
-            this.telleZaValue.TabIndex = 2;
+            this.differenceValue.DecimalPlaces = -1;
+            this.differenceValue.Efficacious = -1;
+            this.differenceValue.ImeMode = System.Windows.Forms.ImeMode.NoControl;
+            this.differenceValue.IsEmpty = true;
+            this.differenceValue.IsInputMinus = true;
+            this.differenceValue.IsInputPlus = false;
+            this.differenceValue.IsInt = WelviVio.Controls.NumberType.Float;
+            this.differenceValue.IsNumber = WelviVio.Controls.InputSelection.Yes;
+            this.differenceValue.IsPositive = WelviVio.Controls.SymbolSelect.Positive;
+            this.differenceValue.IsRecord = false;
+            this.differenceValue.IsRemoveZero = false;
+            this.differenceValue.Location = new System.Drawing.Point(129, 26);
+            this.differenceValue.MostValue = new WelviVio.Controls.MostValue(0D, 0D);
+            this.differenceValue.Name = "differenceValue";
+            this.differenceValue.Prefix = null;
+            this.differenceValue.Size = new System.Drawing.Size(164, 21);
+            this.differenceValue.TabIndex = 2;
             // 
             // rTemperatureValue
             // 
@@ -223,7 +223,7 @@ namespace WelviVio.HVAC
         private PartitionLoad cFresetLoadRType;
         private WelviVio.LIB.HYControls.HYGroupBoxBlackSide hyGroupBoxBlackSide2;
         private WelviVio.Controls.HYTextBox tValue;
-        private WelviVio.Controls.HYTextBox telleZaValue;
+        private WelviVio.Controls.HYTextBox differenceValue;
         private System.Windows.Forms.RadioButton rTemperatureValue;
         private System.Windows.Forms.RadioButton rDifferenceValue;
         private System.Windows.Forms.Button btnCalculate;

@@ -49,18 +49,18 @@ namespace WelviVio.HVAC
     {
         public TELLEZADrawRange tellezaDrawRange;
         public TELLEZADrawStyle tellezaDrawStyle;
-        public TELLEZAStatePointTagContent telleZaStatePointTagContent;
-        public TELLEZAUnitAccuracy telleZaUnitAccuracy;
-        public TELLEZAAbbreviationSet telleZaAbbreviationSet;
+        public TELLEZAStatePointTagContent tellezaStatePointTagContent;
+        public TELLEZAUnitAccuracy tellezaUnitAccuracy;
+        public TELLEZAAbbreviationSet tellezaAbbreviationSet;
 
         public TELLEZADrawData TELLEZADrawData;
         public TELLEZADrawSetting()
         {
             this.tellezaDrawRange = new TELLEZADrawRange();
             this.tellezaDrawStyle = new TELLEZADrawStyle();
-            this.telleZaStatePointTagContent = new TELLEZAStatePointTagContent();
-            this.telleZaUnitAccuracy = new TELLEZAUnitAccuracy();
-            this.telleZaAbbreviationSet = new TELLEZAAbbreviationSet();
+            this.tellezaStatePointTagContent = new TELLEZAStatePointTagContent();
+            this.tellezaUnitAccuracy = new TELLEZAUnitAccuracy();
+            this.tellezaAbbreviationSet = new TELLEZAAbbreviationSet();
             this.TELLEZADrawData = new TELLEZADrawData();
 
 
@@ -138,159 +138,159 @@ namespace WelviVio.HVAC
                 
             if (!string.IsNullOrEmpty(info[0]))
             {
-                this.telleZaStatePointTagContent.DryBulbTemperature = LIB.StringTools.ToBool(info[0], false);
+                this.tellezaStatePointTagContent.DryBulbTemperature = LIB.StringTools.ToBool(info[0], false);
             }
             if (!string.IsNullOrEmpty(info[1]))
             {
-                this.telleZaStatePointTagContent.WetBulbTemperature = LIB.StringTools.ToBool(info[1], false);
+                this.tellezaStatePointTagContent.WetBulbTemperature = LIB.StringTools.ToBool(info[1], false);
             }
             if (!string.IsNullOrEmpty(info[2]))
             {
-                this.telleZaStatePointTagContent.DewPointTemperature = LIB.StringTools.ToBool(info[2], false);
+                this.tellezaStatePointTagContent.DewPointTemperature = LIB.StringTools.ToBool(info[2], false);
             }
             if (!string.IsNullOrEmpty(info[3]))
             {
-                this.telleZaStatePointTagContent.Enthalpy = LIB.StringTools.ToBool(info[3], false);
+                this.tellezaStatePointTagContent.Enthalpy = LIB.StringTools.ToBool(info[3], false);
             }
             if (!string.IsNullOrEmpty(info[4]))
             {
-                this.telleZaStatePointTagContent.MoistureContent = LIB.StringTools.ToBool(info[4], false);
+                this.tellezaStatePointTagContent.MoistureContent = LIB.StringTools.ToBool(info[4], false);
             }
             if (!string.IsNullOrEmpty(info[5]))
             {
-                this.telleZaStatePointTagContent.RelativeHumidity = LIB.StringTools.ToBool(info[5], false);
+                this.tellezaStatePointTagContent.RelativeHumidity = LIB.StringTools.ToBool(info[5], false);
             }
             if (!string.IsNullOrEmpty(info[6]))
             {
-                this.telleZaStatePointTagContent.PartialPressureOfWaterVapor = LIB.StringTools.ToBool(info[6], false);
+                this.tellezaStatePointTagContent.PartialPressureOfWaterVapor = LIB.StringTools.ToBool(info[6], false);
             }
             if (!string.IsNullOrEmpty(info[7]))
             {
-                this.telleZaStatePointTagContent.SpecificVolume = LIB.StringTools.ToBool(info[7], false);
+                this.tellezaStatePointTagContent.SpecificVolume = LIB.StringTools.ToBool(info[7], false);
             }
             if (!string.IsNullOrEmpty(info[8]))
             {
-                this.telleZaStatePointTagContent.SaturatedMoistureContent = LIB.StringTools.ToBool(info[8], false);
+                this.tellezaStatePointTagContent.SaturatedMoistureContent = LIB.StringTools.ToBool(info[8], false);
             }
             if (!string.IsNullOrEmpty(info[9]))
             {
-                this.telleZaStatePointTagContent.SaturatedPartialPressureOfWaterVapor = LIB.StringTools.ToBool(info[9], false);
+                this.tellezaStatePointTagContent.SaturatedPartialPressureOfWaterVapor = LIB.StringTools.ToBool(info[9], false);
             }
             if (!string.IsNullOrEmpty(info[10]))
             {
-                this.telleZaStatePointTagContent.Density = LIB.StringTools.ToBool(info[10], false);
+                this.tellezaStatePointTagContent.Density = LIB.StringTools.ToBool(info[10], false);
             }
 
             info = getUserSettings.GetTELLEZAUnitAccuracyText();
             if (!string.IsNullOrEmpty(info[0]))
             {
-                this.telleZaUnitAccuracy.EnthalpyUnit = info[0];
+                this.tellezaUnitAccuracy.EnthalpyUnit = info[0];
             }
             if (!string.IsNullOrEmpty(info[1]))
             {
-                this.telleZaUnitAccuracy.EnthalpyPrecision = info[1];
+                this.tellezaUnitAccuracy.EnthalpyPrecision = info[1];
             }
             if (!string.IsNullOrEmpty(info[2]))
             {
-                this.telleZaUnitAccuracy.PressureUnit = info[2];
+                this.tellezaUnitAccuracy.PressureUnit = info[2];
             }
             if (!string.IsNullOrEmpty(info[3]))
             {
-                this.telleZaUnitAccuracy.PressurePrecision = info[3];
+                this.tellezaUnitAccuracy.PressurePrecision = info[3];
             }
             if (!string.IsNullOrEmpty(info[4]))
             {
-                this.telleZaUnitAccuracy.BlastCapacityUnit = info[4];
+                this.tellezaUnitAccuracy.BlastCapacityUnit = info[4];
             }
             if (!string.IsNullOrEmpty(info[5]))
             {
-                this.telleZaUnitAccuracy.BlastCapacityPrecision = info[5];
+                this.tellezaUnitAccuracy.BlastCapacityPrecision = info[5];
             }
             if (!string.IsNullOrEmpty(info[6]))
             {
-                this.telleZaUnitAccuracy.CoolingAndHeatingLoadUnit = info[6];
+                this.tellezaUnitAccuracy.CoolingAndHeatingLoadUnit = info[6];
             }
             if (!string.IsNullOrEmpty(info[7]))
             {
-                this.telleZaUnitAccuracy.CoolingAndHeatingLoadPrecision = info[7];
+                this.tellezaUnitAccuracy.CoolingAndHeatingLoadPrecision = info[7];
             }
             if (!string.IsNullOrEmpty(info[8]))
             {
-                this.telleZaUnitAccuracy.HumidityLoadUnit = info[8];
+                this.tellezaUnitAccuracy.HumidityLoadUnit = info[8];
             }
             if (!string.IsNullOrEmpty(info[9]))
             {
-                this.telleZaUnitAccuracy.HumidityLoadPrecision = info[9];
+                this.tellezaUnitAccuracy.HumidityLoadPrecision = info[9];
             }
             if (!string.IsNullOrEmpty(info[10]))
             {
-                this.telleZaUnitAccuracy.TemperatureUnit = info[10];
+                this.tellezaUnitAccuracy.TemperatureUnit = info[10];
             }
             if (!string.IsNullOrEmpty(info[11]))
             {
-                this.telleZaUnitAccuracy.TemperaturePrecision = info[11];
+                this.tellezaUnitAccuracy.TemperaturePrecision = info[11];
             }
             if (!string.IsNullOrEmpty(info[12]))
             {
-                this.telleZaUnitAccuracy.MoistureContentUnit = info[12];
+                this.tellezaUnitAccuracy.MoistureContentUnit = info[12];
             }
             if (!string.IsNullOrEmpty(info[13]))
             {
-                this.telleZaUnitAccuracy.MoistureContentPrecision = info[13];
+                this.tellezaUnitAccuracy.MoistureContentPrecision = info[13];
             }
             if (!string.IsNullOrEmpty(info[14]))
             {
-                this.telleZaUnitAccuracy.DensityUnit = info[14];
+                this.tellezaUnitAccuracy.DensityUnit = info[14];
             }
             if (!string.IsNullOrEmpty(info[15]))
             {
-                this.telleZaUnitAccuracy.DensityPrecision = info[15];
+                this.tellezaUnitAccuracy.DensityPrecision = info[15];
             }
 
             info = getUserSettings.GetTELLEZAAbbreviationSetText();
             if (!string.IsNullOrEmpty(info[0]))
             {
-                this.telleZaAbbreviationSet.DryBulbTemperature = info[0];
+                this.tellezaAbbreviationSet.DryBulbTemperature = info[0];
             }
             if (!string.IsNullOrEmpty(info[1]))
             {
-                this.telleZaAbbreviationSet.WetBulbTemperature = info[1];
+                this.tellezaAbbreviationSet.WetBulbTemperature = info[1];
             }
             if (!string.IsNullOrEmpty(info[2]))
             {
-                this.telleZaAbbreviationSet.DewPointTemperature = info[2];
+                this.tellezaAbbreviationSet.DewPointTemperature = info[2];
             }
             if (!string.IsNullOrEmpty(info[3]))
             {
-                this.telleZaAbbreviationSet.Enthalpy = info[3];
+                this.tellezaAbbreviationSet.Enthalpy = info[3];
             }
             if (!string.IsNullOrEmpty(info[4]))
             {
-                this.telleZaAbbreviationSet.MoistureContent = info[4];
+                this.tellezaAbbreviationSet.MoistureContent = info[4];
             }
             if (!string.IsNullOrEmpty(info[5]))
             {
-                this.telleZaAbbreviationSet.RelativeHumidity = info[5];
+                this.tellezaAbbreviationSet.RelativeHumidity = info[5];
             }
             if (!string.IsNullOrEmpty(info[6]))
             {
-                this.telleZaAbbreviationSet.PartialPressureOfWaterVapor = info[6];
+                this.tellezaAbbreviationSet.PartialPressureOfWaterVapor = info[6];
             }
             if (!string.IsNullOrEmpty(info[7]))
             {
-                this.telleZaAbbreviationSet.SpecificVolume = info[7];
+                this.tellezaAbbreviationSet.SpecificVolume = info[7];
             }
             if (!string.IsNullOrEmpty(info[8]))
             {
-                this.telleZaAbbreviationSet.SaturatedMoistureContent = info[8];
+                this.tellezaAbbreviationSet.SaturatedMoistureContent = info[8];
             }
             if (!string.IsNullOrEmpty(info[9]))
             {
-                this.telleZaAbbreviationSet.SaturatedPartialPressureOfWaterVapor = info[9];
+                this.tellezaAbbreviationSet.SaturatedPartialPressureOfWaterVapor = info[9];
             }
             if (!string.IsNullOrEmpty(info[10]))
             {
-                this.telleZaAbbreviationSet.Density = info[10];
+                this.tellezaAbbreviationSet.Density = info[10];
             }
 
             info = getUserSettings.getTELLEZADrawDataText();
