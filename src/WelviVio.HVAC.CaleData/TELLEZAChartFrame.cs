@@ -9,11 +9,9 @@ namespace WelviVio.HVAC.CaleData
 
         public bool DrawFrame()
         {
-            bool flag = false;
             if (this.m_bDrawTile)
                 this.CalculateInsertionPnt(this.PickOriginalPnt);
-            flag = this.DrawFrameLines();
-            return flag;
+            return this.DrawFrameLines();
         }
 
         public XYZ CalculateInsertionPnt(XYZ originalPnt) => null;

@@ -63,14 +63,14 @@ namespace WelviVio.HVAC.CaleData
 
         public TELLEZAStaVec Normalize(double dTol = 1E-09)
         {
-            double num = Math.Sqrt(m_stuDisPnt.m_dH * m_stuDisPnt.m_dH + m_stuDisPnt.m_dD * m_stuDisPnt.m_dD);
-            if (num < dTol)
+            double length = Math.Sqrt(m_stuDisPnt.m_dH * m_stuDisPnt.m_dH + m_stuDisPnt.m_dD * m_stuDisPnt.m_dD);
+            if (length < dTol)
             {
                 return new TELLEZAStaVec(m_stuDisPnt);
             }
 
-            m_stuDisPnt.m_dH = 1.0 / num * m_stuDisPnt.m_dH;
-            m_stuDisPnt.m_dD = 1.0 / num * m_stuDisPnt.m_dD;
+            m_stuDisPnt.m_dH = 1.0 / length * m_stuDisPnt.m_dH;
+            m_stuDisPnt.m_dD = 1.0 / length * m_stuDisPnt.m_dD;
 
             return new TELLEZAStaVec(m_stuDisPnt);
         }

@@ -86,8 +86,7 @@ namespace WelviVio.HVAC
 			if (radioButton.Checked)
 			{
 				string filename = "375.023.1D_LiFenShi.png";
-				string name;
-				switch (name = radioButton.Name)
+				switch (radioButton.Name)
 				{
 				case "RadB4_1pipes":
 					splbtnFreshAirFan.Enabled = false;

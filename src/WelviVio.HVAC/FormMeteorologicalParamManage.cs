@@ -51,11 +51,11 @@ namespace WelviVio.HVAC
                 m_DQValue = lstNode[1];
             }
             InintTreeView();
-            if (string.IsNullOrEmpty(lstNode[0]) || lstNode[0] == "GB50016-2014")
+            if (string.IsNullOrEmpty(lstNode[0]) || lstNode[0] == UpdateMeteorologyParamManage.WeatherTbName_GB)
             {
                 raGB.Checked = true;
             }
-            else if (lstNode[0] == "ZZ-2015")
+            else if (lstNode[0] == UpdateMeteorologyParamManage.WeatherTbName_ZZ)
             {
                 raZZ.Checked = true;
             }
@@ -73,11 +73,11 @@ namespace WelviVio.HVAC
             }
             else if (raZZ.Checked)
             {
-                strs[0] = "ZZ-2015";
+                strs[0] = UpdateMeteorologyParamManage.WeatherTbName_ZZ;
             }
             else
             {
-                strs[0] = "GB50016-2014";
+                strs[0] = UpdateMeteorologyParamManage.WeatherTbName_GB;
             }
             strs[1] = tvMeteorologicalParam.SelectedNode.Text;
             m_hvacUserSetting.WriteMeteorologicalParamText(strs);
@@ -452,7 +452,7 @@ namespace WelviVio.HVAC
                     return;
                 }
 
-                string province1 = dt.Rows[0]["ID"].ToString();
+                string sourceCityId = dt.Rows[0]["ID"].ToString();
 
                 string geSQL = "select * from ParamTables where FATHER='{0}' and FATHER1='{1}' and NAME='{2}'";
                 dt = SQLiteDataOperate.ExecQuery(string.Format(geSQL, SqlText(cityNode.Parent.Name), SqlText(cityNode.Parent.Parent.Name), SqlText(newCity)));
@@ -461,11 +461,11 @@ namespace WelviVio.HVAC
                     return;
                 }
 
-                string province2 = dt.Rows[0]["ID"].ToString();
+                string newCityId = dt.Rows[0]["ID"].ToString();
 
                 foreach (var tbName in lstWeatherTbName)
                 {
-                    SQLiteDataOperate.ExecQuery(string.Format("insert into '{0}'(WDHWGSZ,BBM,ZLYWGSZ,DJBBPJZ,SJXZ,XJXZ,ZRPZ_N,ZRPZ_NE,ZRPZ_E,ZRPZ_SE,ZRPZ_S,ZRPZ_SW,ZRPZ_W,ZRPZ_NW,XJ_N,XJ_NE,XJ_E,XJ_SE,XJ_S,XJ_SW,XJ_W,XJ_NW,XJSW_QZ,XJSW_TJF,XJSK_TJF,XJSK_WBJ,SWWD_QZ,SWWD_TJF,SKWD_TJF,SWWD_WBJ,DJPJTFSJTDXSB,DJPJYLTJL,ZDSDP,QZZD,ZXZD,SJJCYC,DJSHPJWD,DJSHZRYPJWD,DJCJFS,GJ,SF,SZ) Select WDHWGSZ,BBM,ZLYWGSZ,DJBBPJZ,SJXZ,XJXZ,ZRPZ_N,ZRPZ_NE,ZRPZ_E,ZRPZ_SE,ZRPZ_S,ZRPZ_SW,ZRPZ_W,ZRPZ_NW,XJ_N,XJ_NE,XJ_E,XJ_SE,XJ_S,XJ_SW,XJ_W,XJ_NW,XJSW_QZ,XJSW_TJF,XJSK_TJF,XJSK_WBJ,SWWD_QZ,SWWD_TJF,SKWD_TJF,SWWD_WBJ,DJPJTFSJTDXSB,DJPJYLTJL,ZDSDP,QZZD,ZXZD,SJJCYC,DJSHPJWD,DJSHZRYPJWD,DJCJFS,GJ,SF,'{1}' from '{0}' where SZ='{2}'", tbName, SqlText(province2), SqlText(province1)));
+                    SQLiteDataOperate.ExecQuery(string.Format("insert into '{0}'(WDHWGSZ,BBM,ZLYWGSZ,DJBBPJZ,SJXZ,XJXZ,ZRPZ_N,ZRPZ_NE,ZRPZ_E,ZRPZ_SE,ZRPZ_S,ZRPZ_SW,ZRPZ_W,ZRPZ_NW,XJ_N,XJ_NE,XJ_E,XJ_SE,XJ_S,XJ_SW,XJ_W,XJ_NW,XJSW_QZ,XJSW_TJF,XJSK_TJF,XJSK_WBJ,SWWD_QZ,SWWD_TJF,SKWD_TJF,SWWD_WBJ,DJPJTFSJTDXSB,DJPJYLTJL,ZDSDP,QZZD,ZXZD,SJJCYC,DJSHPJWD,DJSHZRYPJWD,DJCJFS,GJ,SF,SZ) Select WDHWGSZ,BBM,ZLYWGSZ,DJBBPJZ,SJXZ,XJXZ,ZRPZ_N,ZRPZ_NE,ZRPZ_E,ZRPZ_SE,ZRPZ_S,ZRPZ_SW,ZRPZ_W,ZRPZ_NW,XJ_N,XJ_NE,XJ_E,XJ_SE,XJ_S,XJ_SW,XJ_W,XJ_NW,XJSW_QZ,XJSW_TJF,XJSK_TJF,XJSK_WBJ,SWWD_QZ,SWWD_TJF,SKWD_TJF,SWWD_WBJ,DJPJTFSJTDXSB,DJPJYLTJL,ZDSDP,QZZD,ZXZD,SJJCYC,DJSHPJWD,DJSHZRYPJWD,DJCJFS,GJ,SF,'{1}' from '{0}' where SZ='{2}'", tbName, SqlText(newCityId), SqlText(sourceCityId)));
                 }
             }
             catch (Exception ex)

@@ -146,7 +146,7 @@ namespace WelviVio.HVAC
 			nFlag = flag;
 		}
 
-		private void FrmReturnAirandFresh_Load(object e, EventArgs i)
+		private void FrmReturnAirandFresh_Load(object sender, EventArgs e)
 		{
 			if (nFlag == 1)
 			{
@@ -176,7 +176,7 @@ namespace WelviVio.HVAC
 			}
 		}
 
-		private void btnStartDesign_Click(object e, EventArgs i)
+		private void btnStartDesign_Click(object sender, EventArgs e)
 		{
 		}
 
