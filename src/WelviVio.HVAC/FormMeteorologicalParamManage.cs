@@ -103,7 +103,7 @@ namespace WelviVio.HVAC
                 FirstNode.Expand();
                 foreach (TreeNode provNode in FirstNode.Nodes)
                 {
-                    dt = SQLiteDataOperate.ExecQuery(string.Format("select ID,NAME from ParamTables where LEVEL=2 and FATHER=" + provNode.Name));
+                    dt = SQLiteDataOperate.ExecQuery(string.Format("select ID,NAME from ParamTables where LEVEL=2 and FATHER=@p0"), long.Parse(provNode.Name));
                     for (int i = 0; i < dt.Rows.Count; i++)
                     {
                         TreeNode node = new TreeNode(dt.Rows[i][1].ToString());
@@ -113,7 +113,7 @@ namespace WelviVio.HVAC
                     provNode.Expand();
                     foreach (TreeNode cityNode in provNode.Nodes)
                     {
-                        dt = SQLiteDataOperate.ExecQuery(string.Format("select ID,NAME from ParamTables where LEVEL=3 and FATHER=" + cityNode.Name));
+                        dt = SQLiteDataOperate.ExecQuery(string.Format("select ID,NAME from ParamTables where LEVEL=3 and FATHER=@p0"), long.Parse(cityNode.Name));
                         for (int i = 0; i < dt.Rows.Count; i++)
                         {
                             TreeNode node = new TreeNode(dt.Rows[i][1].ToString());
@@ -160,10 +160,10 @@ namespace WelviVio.HVAC
                 }
 
                 SQLiteDataOperate.SetDataSource2(SystemConfig.Instance.MeteorologySqlitePath);
-                string strMeteoroParam = string.Format("select WDHWGSZ,BBM,ZLYWGSZ,DJBBPJZ,SJXZ,XJXZ,ZRPZ_N,ZRPZ_NE,ZRPZ_E,ZRPZ_SE,ZRPZ_S,ZRPZ_SW,ZRPZ_W,ZRPZ_NW,XJ_N,XJ_NE,XJ_E,XJ_SE,XJ_S,XJ_SW,XJ_W,XJ_NW,XJSW_QZ,XJSW_TJF,XJSK_TJF,XJSK_WBJ,SWWD_QZ,SWWD_TJF,SKWD_TJF,SWWD_WBJ,DJPJTFSJTDXSB,DJPJYLTJL,ZDSDP,QZZD,ZXZD,SJJCYC,DJSHPJWD,DJSHZRYPJWD,DBMNPJWD,DBMZLYPJWD,DBMZRYPJWD from '" + tbName + "' where SZ=" + CityName);
-                dtMeteoroParam = SQLiteDataOperate.ExecQuery(strMeteoroParam);
-                strMeteoroParam = string.Format("select HGDM,WGGD,DM,DTGD  from HeightParamInfo where SZ=" + CityName);
-                dtMeteoroHeight = SQLiteDataOperate.ExecQuery(strMeteoroParam);
+                string strMeteoroParam = string.Format("select WDHWGSZ,BBM,ZLYWGSZ,DJBBPJZ,SJXZ,XJXZ,ZRPZ_N,ZRPZ_NE,ZRPZ_E,ZRPZ_SE,ZRPZ_S,ZRPZ_SW,ZRPZ_W,ZRPZ_NW,XJ_N,XJ_NE,XJ_E,XJ_SE,XJ_S,XJ_SW,XJ_W,XJ_NW,XJSW_QZ,XJSW_TJF,XJSK_TJF,XJSK_WBJ,SWWD_QZ,SWWD_TJF,SKWD_TJF,SWWD_WBJ,DJPJTFSJTDXSB,DJPJYLTJL,ZDSDP,QZZD,ZXZD,SJJCYC,DJSHPJWD,DJSHZRYPJWD,DBMNPJWD,DBMZLYPJWD,DBMZRYPJWD from '" + tbName + "' where SZ=@p0");
+                dtMeteoroParam = SQLiteDataOperate.ExecQuery(strMeteoroParam, long.Parse(CityName));
+                strMeteoroParam = string.Format("select HGDM,WGGD,DM,DTGD  from HeightParamInfo where SZ=@p0");
+                dtMeteoroHeight = SQLiteDataOperate.ExecQuery(strMeteoroParam, long.Parse(CityName));
                 DataBindMeteorologicalDescription();
             }
             catch (Exception ex)
